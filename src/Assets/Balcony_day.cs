@@ -1,0 +1,20 @@
+using UnityEngine;
+public class Balcony_day : MonoBehaviour {
+
+	// Use this for initialization
+	void Awake () {
+		GameObject.Find ("Manager").GetComponent<Manager>().menu = false;
+		GameObject.Find ("Manager").GetComponent<Manager>().clickable = false;
+		Application.LoadLevelAdditive ("menu");
+		GameObject.Find ("FadeOUT").GetComponent<SpriteRenderer> ().enabled = true;
+		GameObject.Find ("Manager").GetComponent<Manager>().scene = "balcony-day";
+		GameObject.Find ("Manager").GetComponent<Manager>().time = "day" ;
+		GameObject.Find ("Manager").GetComponent<Manager>().in_out = "out";
+		GameObject.Find ("Manager").GetComponent<Manager>().killhim = "bal_center";
+
+	}
+	void clickable(){
+		GameObject.Find ("Manager").GetComponent<Manager>().clickable = true;
+		GameObject.Find ("Manager").GetComponent<Manager>().menu = true;
+	}
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class Town_night : MonoBehaviour {
+	public GameObject hotel_n;
+
+	void Awake () {
+		//最初は動かさないように
+		GameObject.Find( "Manager" ).GetComponent<Manager>().menu = false;
+		GameObject.Find( "Manager" ).GetComponent<Manager>().clickable = false;
+		//Menu読み込み
+		Application.LoadLevelAdditive("menu");
+		//フェードアウト
+		GameObject.Find("FadeOUT").GetComponent<SpriteRenderer>().enabled = true;
+		GameObject.Find( "Manager" ).GetComponent<Manager>().scene = "town-night";
+		GameObject.Find( "Manager" ).GetComponent<Manager>().time = "night";
+		GameObject.Find( "Manager" ).GetComponent<Manager>().in_out = "out";
+	}
+
+	void clickable () {
+		GameObject.Find( "Manager" ).GetComponent<Manager>().clickable = true;
+		GameObject.Find( "Manager" ).GetComponent<Manager>().menu = true;
+	}
+
+	void Start () {
+		//value使用@challange_night
+		if(GameObject.Find( "Manager" ).GetComponent<Manager>().killhim == "room_out"){
+			hotel_n.SendMessage("on");
+			Invoke("room_out",0.9f);
+			Invoke("hotel",0.76f);
+		}
+	}
+
+	void room_out () {
+		GameObject.Find( "Manager" ).GetComponent<Manager>().killhim = "room";
+	}
+
+	void hotel () {
+		hotel_n.SendMessage("off");
+	}
+}

@@ -1,0 +1,56 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class naporitan : MonoBehaviour {
+
+	public Texture2D cursorTexture;
+	public GameObject waiter_window;
+	public GameObject waiter_canvas;
+	public GameObject waiter_text;
+	public GameObject killhim;
+
+	void Awake () {
+		GetComponent<BoxCollider2D> ().enabled = false;
+		if (GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 2|| GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 5|| GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 6|| GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 8 || GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 11|| GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 12) {
+			GetComponent<Text> ().enabled = true;
+		} else {
+			GetComponent<Text> ().enabled = false;
+		}
+	}
+	void on(){
+		if (GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 2|| GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 5|| GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 6|| GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 8 || GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 11|| GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 12) {
+			GetComponent<BoxCollider2D> ().enabled = true;
+		} else {
+			GetComponent<BoxCollider2D> ().enabled = false;
+		}
+	}
+	void off(){
+		GetComponent<BoxCollider2D> ().enabled = false;
+	}
+	void OnMouseDown(){
+		if (GameObject.Find ("Manager").GetComponent<Manager> ().money >= 600) {
+			killhim.GetComponent<killhim_eat> ().menu = "naporitan";
+			waiter_window.SendMessage ("menu_close");
+			waiter_window.SendMessage ("open");
+			waiter_canvas.SendMessage ("open");
+			GameObject.Find ("Manager").GetComponent<Manager> ().money = GameObject.Find ("Manager").GetComponent<Manager> ().money - 600;
+			GameObject.Find ("waiter_window").GetComponent<waiter_window> ().turn = "third";
+			waiter_text.SendMessage ("Text3");
+		} else {
+			waiter_window.SendMessage ("menu_close");
+			waiter_window.SendMessage ("open");
+			waiter_canvas.SendMessage ("open");
+			GameObject.Find ("waiter_window").GetComponent<waiter_window> ().turn = "over";
+			waiter_text.SendMessage ("Text5");
+		}
+	}
+	void OnMouseEnter()
+	{
+		Cursor.SetCursor (cursorTexture, new Vector2 (12,8), CursorMode.Auto);
+	}
+
+	void OnMouseExit()
+	{
+		Cursor.SetCursor (null, Vector2.zero, CursorMode.Auto);
+	}
+}

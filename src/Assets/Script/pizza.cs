@@ -1,0 +1,56 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class pizza : MonoBehaviour {
+
+	public Texture2D cursorTexture;
+	public GameObject waiter_window;
+	public GameObject waiter_canvas;
+	public GameObject waiter_text;
+	public GameObject killhim;
+
+	void Awake () {
+		GetComponent<BoxCollider2D> ().enabled = false;
+		if (GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 7|| GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 8|| GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 9|| GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 10 || GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 11|| GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 12) {
+			GetComponent<Text> ().enabled = true;
+		} else {
+			GetComponent<Text> ().enabled = false;
+		}
+	}
+	void on(){
+		if (GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 7|| GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 8|| GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 9|| GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 10 || GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 11|| GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 12) {
+			GetComponent<BoxCollider2D> ().enabled = true;
+		} else {
+			GetComponent<BoxCollider2D> ().enabled = false;
+		}
+	}
+	void off(){
+		GetComponent<BoxCollider2D> ().enabled = false;
+	}
+	void OnMouseDown(){
+		if (GameObject.Find ("Manager").GetComponent<Manager> ().money >= 1200) {
+			killhim.GetComponent<killhim_eat> ().menu = "pizza";
+			waiter_window.SendMessage ("menu_close");
+			waiter_window.SendMessage ("open");
+			waiter_canvas.SendMessage ("open");
+			GameObject.Find ("Manager").GetComponent<Manager> ().money = GameObject.Find ("Manager").GetComponent<Manager> ().money - 1200;
+			GameObject.Find ("waiter_window").GetComponent<waiter_window_n> ().turn = "third";
+			waiter_text.SendMessage ("Text3");
+		} else {
+			waiter_window.SendMessage ("menu_close");
+			waiter_window.SendMessage ("open");
+			waiter_canvas.SendMessage ("open");
+			GameObject.Find ("waiter_window").GetComponent<waiter_window_n> ().turn = "over";
+			waiter_text.SendMessage ("Text5");
+		}
+	}
+	void OnMouseEnter()
+	{
+		Cursor.SetCursor (cursorTexture, new Vector2 (12,8), CursorMode.Auto);
+	}
+
+	void OnMouseExit()
+	{
+		Cursor.SetCursor (null, Vector2.zero, CursorMode.Auto);
+	}
+}

@@ -1,0 +1,179 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class ghost_port_text : MonoBehaviour
+{
+	public GameObject Port_day;
+	public GameObject linebreak;
+	public float SumTime;
+	public float interval;
+	public string text;
+	public string display = string.Empty;
+	public string motion = "motion";
+	public int length;
+	public bool start;
+	public int turn = 1;
+	public int pattern = 1;
+	public string type = "next";
+	public GameObject window;
+	public GameObject canvas;
+	public GameObject se;
+	public bool watasu;
+
+	void Awake (){
+		GetComponent<BoxCollider2D>().enabled = false;
+		gameObject.GetComponent<Text> ().text = string.Empty;
+		switch (GameObject.Find ("Manager").GetComponent<Manager>().speed) 
+		{
+		case 1:
+			interval = 0.01f;
+			break;
+		case 2:
+			interval = 0.02f;
+			break;
+		case 3:
+			interval = 0.03f;
+			break;
+		case 4:
+			interval = 0.04f;
+			break;
+		case 5:
+			interval = 0.05f;
+			break;
+		case 6:
+			interval = 0.06f;
+			break;
+		case 7:
+			interval = 0.07f;
+			break;
+		case 8:
+			interval = 0.08f;
+			break;
+		case 9:
+			interval = 0.09f;
+			break;
+		case 10:
+			interval = 0.1f;
+			break;
+		}
+	}
+
+	void Update () 
+	{
+		if (start == true && length <= text.Length) 
+		{
+			SumTime += Time.deltaTime;
+			if (SumTime > interval) 
+			{
+				if ((text.Length) > length) 
+				{
+					display += text.Substring (length, 1);
+				}
+				length += 1;
+				SumTime = 0;
+				gameObject.GetComponent<Text> ().text = display;
+			}
+		}
+		if (length == text.Length && start == true) 
+		{
+			linebreak.SendMessage ("on");
+			GetComponent<BoxCollider2D> ().enabled = true;
+			start = false;
+			se.SendMessage ("Stop");
+			motion = "motion";
+		}
+	}
+
+	void open () 
+	{	
+		window.SendMessage("open");
+		canvas.SendMessage("open");
+		this.SendMessage ("Text");
+		se.SendMessage ("Play");
+	}
+
+	void next () 
+	{
+		bool a = watasu;
+		bool b = true;
+		length = 0; 
+		display = string.Empty;
+		gameObject.GetComponent<Text> ().text = string.Empty;
+		GetComponent<BoxCollider2D>().enabled = false;
+		linebreak.SendMessage ("off");
+		if (a!=true)
+		{
+			Invoke ("Text", 0.15f);	
+		}
+		else if(a==b)
+		{
+			Invoke("Watasu",0.15f);
+		}
+		turn += 1;
+	}
+
+	void close () 
+	{
+		watasu = false;
+		motion = "motion";
+		length = 0; 
+		display = string.Empty;
+		gameObject.GetComponent<Text> ().text = string.Empty;
+		type = "next";
+		turn = 1;
+		linebreak.SendMessage ("off");
+		GetComponent<BoxCollider2D>().enabled = false;
+		window.SendMessage("close");
+		canvas.SendMessage("close");
+		Port_day.SendMessage("ghost_event4");
+	}
+
+	void Text () 
+	{	
+		switch (turn)
+		{
+		case 1:
+			text = "お～っすげぇ\n美人じゃん！";
+			break;
+		case 2:
+			text = "おまえどうにか\nくどいてこいよ";
+			break;
+		case 3:
+			text = "いけるって！\nなっ";
+			type = "close";
+			break;
+		}
+			if (GameObject.Find ("Manager").GetComponent<Manager> ().speed == 0) 
+			{
+				gameObject.GetComponent<Text> ().text = text;
+				linebreak.SendMessage ("on");
+				se.SendMessage ("speed0");
+				GetComponent<BoxCollider2D> ().enabled = true;
+			} 
+			else 
+			{
+				start = true;
+				se.SendMessage ("Play");
+				motion = "talk";
+			}
+	}
+
+	void OnMouseDown ()
+	{
+		switch (type)
+		{
+		case "next" :
+			Invoke ("next", 0.15f);
+			break;
+		case "close" :
+			Invoke ("close", 0.15f); 
+			break;
+		case "watasu":
+			Invoke ("watasu_", 0.15f);
+			break;
+		case "watasanai" :
+			Invoke ("watasanai", 0.15f);
+			break;
+		}
+	}
+}

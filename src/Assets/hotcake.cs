@@ -1,0 +1,62 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class hotcake : MonoBehaviour {
+    public Texture2D cursorTexture;
+    public GameObject waiter_window;
+	public GameObject waiter_canvas;
+	public GameObject waiter_text;
+    public GameObject killhim;
+	// Use this for initialization
+	void Awake () {
+		this.GetComponent<BoxCollider2D> ().enabled = false;
+
+		if (GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 1 || GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 2 || GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 7 ||
+           GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 8) {
+			GetComponent<Text> ().enabled = true;
+		} else {
+			GetComponent<Text> ().enabled = false;
+		}
+	}
+
+	void on(){
+		if (GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 1 || GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 2 || GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 7 ||
+           GameObject.Find ("Manager").GetComponent<Manager> ().restrant_menu == 8) {
+			this.GetComponent<BoxCollider2D> ().enabled = true;
+		} else {
+			this.GetComponent<BoxCollider2D> ().enabled = false;
+		}
+	}
+
+	void off(){
+		this.GetComponent<BoxCollider2D> ().enabled = false;
+	}
+
+	void OnMouseDown(){
+		if (GameObject.Find ("Manager").GetComponent<Manager> ().money >= 600 ) {
+            killhim.GetComponent<killhim_eat>().menu = "hotcake";
+            waiter_window.SendMessage ("menu_close");
+			waiter_window.SendMessage ("open");
+			waiter_canvas.SendMessage ("open");
+			GameObject.Find ("Manager").GetComponent<Manager> ().money -= 600;
+			GameObject.Find ("waiter_window").GetComponent<waiter_window> ().turn = "third";
+			waiter_text.SendMessage ("Text3");
+	}else {
+			waiter_window.SendMessage ("menu_close");
+			waiter_window.SendMessage ("open");
+			waiter_canvas.SendMessage ("open");
+			GameObject.Find ("waiter_window").GetComponent<waiter_window> ().turn = "over";
+			waiter_text.SendMessage ("Text5");
+		}
+
+	}
+    void OnMouseEnter()
+    {
+        Cursor.SetCursor(cursorTexture, new Vector2(12, 8), CursorMode.Auto);
+    }
+
+    void OnMouseExit()
+    {
+        Cursor.SetCursor(null, Vector2.zero, CursorMode.Auto);
+    }
+}

@@ -1,0 +1,178 @@
+using UnityEngine;
+
+public class to_port : MonoBehaviour {
+	public GameObject pointer,shoe;
+	public GameObject bar_port;
+
+	public BoxCollider2D  pc_col;
+	public BoxCollider2D android_col;
+
+	public Texture2D cursorTexture;
+    
+	private Vector2 hotSpot; // The origin point for the cursor.
+
+
+	// Use this for initialization
+	void Start () {
+		pointer = GameObject.Find ("pointer");
+		shoe = GameObject.Find ("shoe");
+
+		bar_port = GameObject.Find("bar_port");
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		//可點擊
+		if(GameObject.Find("Manager").GetComponent<Manager>().clickable == true){
+			//PC
+			if(GameObject.Find("Manager").GetComponent<Manager>().mode != "android"){
+				pc_col.enabled = true;
+				android_col.enabled = false;
+
+			}
+			//android
+			else if(GameObject.Find("Manager").GetComponent<Manager>().mode == "android"){
+				pc_col.enabled=false;
+				android_col.enabled = true;
+			}
+		}
+		//不可點擊
+		else if(GameObject.Find("Manager").GetComponent<Manager>().clickable == false){
+			pc_col.enabled = false;
+			android_col.enabled = false;
+		}
+	}
+
+	void OnMouseDown () {
+		//android
+		if(GameObject.Find("Manager").GetComponent<Manager>().mode == "android"){
+			bar_port.SendMessage("CLOSE");
+		}
+		if(GameObject.Find("Manager").GetComponent<Manager>().clickable == true  && GameObject.Find("Manager").GetComponent<Manager>().killhim == "room" ){
+			GameObject.Find("Manager").GetComponent<Manager>().clickable = false;
+			GameObject.Find("Manager").GetComponent<Manager>().menu = false;
+			Cursor.SetCursor (null, Vector2.zero, CursorMode.Auto);
+			GameObject.Find("Manager").GetComponent<Manager>().killhim = "room_to_port";
+
+			Invoke("ToPort",1.8f+2.0f);
+		}
+
+		if(GameObject.Find("Manager").GetComponent<Manager>().clickable == true  && GameObject.Find("Manager").GetComponent<Manager>().killhim == "right" ){
+			GameObject.Find("Manager").GetComponent<Manager>().clickable = false;
+			GameObject.Find("Manager").GetComponent<Manager>().menu = false;
+			Cursor.SetCursor (null, Vector2.zero, CursorMode.Auto);
+			GameObject.Find("Manager").GetComponent<Manager>().killhim = "right_to_port";
+
+			Invoke("ToPort",1.8f+2.2f);
+		}
+
+
+		if(GameObject.Find("Manager").GetComponent<Manager>().clickable == true  && GameObject.Find("Manager").GetComponent<Manager>().killhim == "bakery" ){
+			GameObject.Find("Manager").GetComponent<Manager>().clickable = false;
+			GameObject.Find("Manager").GetComponent<Manager>().menu = false;
+			Cursor.SetCursor (null, Vector2.zero, CursorMode.Auto);
+			GameObject.Find("Manager").GetComponent<Manager>().killhim = "bakery_to_port";
+
+			Invoke("ToPort",1.8f+1.7f);
+		}
+
+
+		if(GameObject.Find("Manager").GetComponent<Manager>().clickable == true  && GameObject.Find("Manager").GetComponent<Manager>().killhim == "restrant" ){
+			GameObject.Find("Manager").GetComponent<Manager>().clickable = false;
+			GameObject.Find("Manager").GetComponent<Manager>().menu = false;
+			Cursor.SetCursor (null, Vector2.zero, CursorMode.Auto);
+			GameObject.Find("Manager").GetComponent<Manager>().killhim = "restrant_to_port";
+
+			Invoke("ToPort",1.7f);
+		}
+
+		if(GameObject.Find("Manager").GetComponent<Manager>().clickable == true  && GameObject.Find("Manager").GetComponent<Manager>().killhim == "point" ){
+			GameObject.Find("Manager").GetComponent<Manager>().clickable = false;
+			GameObject.Find("Manager").GetComponent<Manager>().menu = false;
+			Cursor.SetCursor (null, Vector2.zero, CursorMode.Auto);
+			GameObject.Find("Manager").GetComponent<Manager>().killhim = "point_to_port";
+
+			Invoke("ToPort",1.3f);
+		}
+			
+		
+		if(GameObject.Find("Manager").GetComponent<Manager>().clickable == true  && GameObject.Find("Manager").GetComponent<Manager>().killhim == "left" ){
+			GameObject.Find("Manager").GetComponent<Manager>().clickable = false;
+			GameObject.Find("Manager").GetComponent<Manager>().menu = false;
+			Cursor.SetCursor (null, Vector2.zero, CursorMode.Auto);
+			GameObject.Find("Manager").GetComponent<Manager>().killhim = "left_to_port";
+			
+			Invoke("ToPort",1f);
+		} 
+
+		
+		if(GameObject.Find("Manager").GetComponent<Manager>().clickable == true  && GameObject.Find("Manager").GetComponent<Manager>().killhim == "boy" ){
+			GameObject.Find("Manager").GetComponent<Manager>().clickable = false;
+			GameObject.Find("Manager").GetComponent<Manager>().menu = false;
+			Cursor.SetCursor (null, Vector2.zero, CursorMode.Auto);
+			GameObject.Find("Manager").GetComponent<Manager>().killhim = "boy_to_port";
+			
+			Invoke("ToPort",1.8f+1.5f);
+		}
+	}
+
+
+	void ToPort(){
+		if(GameObject.Find("Manager").GetComponent<Manager>().time == "day"){
+			GameObject.Find("FadeIN").GetComponent<SpriteRenderer>().enabled = true;
+			GameObject.Find("FadeIN").GetComponent<TweenAlphaSprite>().enabled = true;
+			Invoke("Port_Day",1.2f);
+		}
+		
+		if(GameObject.Find("Manager").GetComponent<Manager>().time == "night"){
+			GameObject.Find("FadeIN").GetComponent<SpriteRenderer>().enabled = true;
+			GameObject.Find("FadeIN").GetComponent<TweenAlphaSprite>().enabled = true;
+			Invoke("Port_Night",1.2f);
+		}
+	}
+	
+	void Port_Day(){
+		Application.LoadLevel("port-day");
+	}
+	
+	void Port_Night(){
+		Application.LoadLevel("port-night");
+	}
+
+	void OnMouseEnter () {
+		if(GameObject.Find("Manager").GetComponent<Manager>().clickable == true ){
+			Cursor.SetCursor(cursorTexture, new Vector2(12, 8), CursorMode.Auto);
+
+			//android
+			if(GameObject.Find("Manager").GetComponent<Manager>().mode == "android"){
+				//有按
+				if(Input.touchCount > 0 ||  Input.GetMouseButton(0)){
+					bar_port.SendMessage("OPEN");
+					pointer.GetComponent<pointer>().pointed = true;	
+				}
+			}
+		}
+	}	
+
+    void OnMouseOver() {
+		if(Input.GetMouseButtonUp(0)) {
+			SendMessage("OnMouseDown");
+		}
+	}
+
+    void OnMouseExit () {
+
+		if(GameObject.Find("Manager").GetComponent<Manager>().clickable == true ){
+			Cursor.SetCursor (null, Vector2.zero, CursorMode.Auto);
+
+			//android
+			if(GameObject.Find("Manager").GetComponent<Manager>().mode == "android"){
+				if(shoe.GetComponent<shoe>().switch_ == false){
+					bar_port.SendMessage("CLOSE");		
+				}
+				
+				pointer.GetComponent<pointer>().pointed = false;
+			}
+		}
+	}
+}

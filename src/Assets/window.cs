@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class window : MonoBehaviour {
+
+
+	// Use this for initialization
+	void Awake () {
+		GetComponent<Renderer> ().enabled = false;
+	}
+
+	void open () {
+		GetComponent<Renderer> ().enabled = true;
+	}
+	void close () {
+		GetComponent<Renderer> ().enabled = false;
+	}
+}

@@ -1,0 +1,1018 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class bakery_guest_text : MonoBehaviour
+{
+    public GameObject linebreak;
+
+    public float SumTime;
+    public float interval;
+    public string text;
+    public string motion = "motion";
+    public int length;
+    public bool start;
+    public string display = "";
+    public int turn = 1;
+    public int pattern = 1;
+    public string type = "next";
+    public bool watasu;
+    public GameObject window;
+    public GameObject canvas;
+    public GameObject se;
+    public GameObject obasan1;
+    public GameObject obasan2;
+    public GameObject student;
+    public GameObject killhim;
+
+    void Awake()
+    {
+        GetComponent<BoxCollider2D>().enabled = false;
+        gameObject.GetComponent<Text>().text = "";
+        switch (GameObject.Find("Manager").GetComponent<Manager>().speed)
+        {
+            case 1:
+                interval = 0.01f;
+                break;
+            case 2:
+                interval = 0.02f;
+                break;
+            case 3:
+                interval = 0.03f;
+                break;
+            case 4:
+                interval = 0.04f;
+                break;
+            case 5:
+                interval = 0.05f;
+                break;
+            case 6:
+                interval = 0.06f;
+                break;
+            case 7:
+                interval = 0.07f;
+                break;
+            case 8:
+                interval = 0.08f;
+                break;
+            case 9:
+                interval = 0.09f;
+                break;
+            case 10:
+                interval = 0.1f;
+                break;
+        }
+        switch (GameObject.Find("Manager").GetComponent<Manager>().bakery_guest)
+        {
+            case 1:
+                se = obasan1;
+                break;
+            case 2:
+                se = obasan2;
+                break;
+            case 3:
+                se = student;
+                break;
+        }
+    }
+
+    void Update()
+    {
+        if (start == true && length <= text.Length)
+        {
+            SumTime += Time.deltaTime;
+            if (SumTime > interval)
+            {
+                if (text.Length > length)
+                {
+                    display += (text.Substring(length, 1));
+                }
+                length++;
+                SumTime = 0;
+                gameObject.GetComponent<Text>().text = display;
+            }
+        }
+        if (length == text.Length && start == true)
+        {
+            linebreak.SendMessage("on");
+            GetComponent<BoxCollider2D>().enabled = true;
+            start = false;
+            se.SendMessage("Stop");
+            motion = "motion2";
+        }
+    }
+
+    void open()
+    {
+        window.SendMessage("open");
+        canvas.SendMessage("open");
+        SendMessage("Text");
+        se.SendMessage("Play");
+        killhim.SendMessage("killhim_left");
+    }
+
+    void next()
+    {
+        bool a = watasu;
+        bool b = true;
+        length = 0;
+        display = "";
+        gameObject.GetComponent<Text>().text = "";
+        GetComponent<BoxCollider2D>().enabled = false;
+        linebreak.SendMessage("off");
+        if (a == false)
+        {
+            Invoke("Text", 0.15f);
+        }
+        else if (a == b)
+        {
+            Invoke("Watasu", 0.15f);
+        }
+        turn++;
+    }
+
+    void close()
+    {
+        watasu = false;
+        motion = "motion";
+        length = 0;
+        display = "";
+        gameObject.GetComponent<Text>().text = "";
+        type = "next";
+        turn = 1;
+        linebreak.SendMessage("off");
+        GetComponent<BoxCollider2D>().enabled = false;
+        window.SendMessage("close");
+        canvas.SendMessage("close");
+        GameObject.Find("Manager").GetComponent<Manager>().killhim = "guest";
+        GameObject.Find("Manager").GetComponent<Manager>().clickable = true;
+        GameObject.Find("Manager").GetComponent<Manager>().menu = true;
+    }
+
+    void Text()
+    {
+        if (GameObject.Find("Manager").GetComponent<Manager>().story == 1)
+        {
+            if (GameObject.Find("Manager").GetComponent<Manager>().bakery_guest == 1)
+            {
+                if (GameObject.Find("Manager").GetComponent<Manager>().ghost != "obasan1")
+                {
+                    switch (pattern)
+                    {
+                        case 1:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "なにを\n買おうかしら～";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                        case 2:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "あんまり買うと\nふとっちゃう\nわ～";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                    }
+                }
+                else if (GameObject.Find("Manager").GetComponent<Manager>().ghost == "obasan1")
+                {
+                    switch (pattern)
+                    {
+                        case 1:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "なにを\n買おうかしら\n～";
+                                    break;
+                                case (2):
+                                    text = "どれも\nおいしそうで\nまよっちゃうわ～";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                        case (2):
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "さいきんよく\nかたがこる\nわね～";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                    }
+                }
+            }
+            if (GameObject.Find("Manager").GetComponent<Manager>().bakery_guest == 2)
+            {
+                if (GameObject.Find("Manager").GetComponent<Manager>().ghost != "obasan2")
+                {
+                    switch (pattern)
+                    {
+                        case 1:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "ここのパンは\nひょうばんよ！";
+                                    break;
+                                case 2:
+                                    text = "ここの\n店長さんもね！";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                        case 2:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "あら！\nあなた かお色\nわるいわね～っ";
+                                    break;
+                                case 2:
+                                    text = "ちゃんと\nたべてるの？";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                    }
+                }
+                else if (GameObject.Find("Manager").GetComponent<Manager>().ghost == "obasan2")
+                {
+                    switch (pattern)
+                    {
+                        case 1:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "ここのパンは\nひょうばんよ！";
+                                    break;
+                                case 2:
+                                    text = "ここの\n店長さんもね！";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                        case 2:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "なんだか今日は\nひえるわ～っ";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                    }
+                }
+            }
+            if (GameObject.Find("Manager").GetComponent<Manager>().bakery_guest == 3)
+            {
+                if (GameObject.Find("Manager").GetComponent<Manager>().ghost != "student")
+                {
+                    switch (pattern)
+                    {
+                        case 1:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "ボっ、\nボクになにか？";
+                                    break;
+                                case 2:
+                                    text = "ここのパン？\nおいしいですよ\nハイ";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                        case 2:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "ガッコウの\nお昼ように\nよく買います";
+                                    break;
+                                case 2:
+                                    text = "やすいので\nたすかります\nハイ";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                    }
+                }
+                else if (GameObject.Find("Manager").GetComponent<Manager>().ghost == "student")
+                {
+                    switch (pattern)
+                    {
+                        case 1:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "ひっ！\n今せすじが・・";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                        case 2:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "おかしなハート型が\nういてる気が\nしますが";
+                                    break;
+                                case 2:
+                                    text = "気のせい\nですよね？";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                    }
+                }
+            }
+        }
+        if (GameObject.Find("Manager").GetComponent<Manager>().story == 3)
+        {
+            if (GameObject.Find("Manager").GetComponent<Manager>().bakery_guest == 1)
+            {
+                if (GameObject.Find("Manager").GetComponent<Manager>().ghost != "obasan1")
+                {
+                    switch (pattern)
+                    {
+                        case 1:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "レストランで\nていでんが\nあったそうね～";
+                                    break;
+                                case 2:
+                                    text = "ウチはなんとも\nなくてよかったわ～";
+                                    break;
+                                case 3:
+                                    text = "まっくらだと\nだれかいそうで\nこわいのよ～";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                        case 2:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "パンもいいけど\nひさしぶりに";
+                                    break;
+                                case 2:
+                                    text = "レストランも\nいきたいわね～";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                    }
+                }
+                else if (GameObject.Find("Manager").GetComponent<Manager>().ghost == "obasan1")
+                {
+                    switch (pattern)
+                    {
+                        case 1:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "パンもいいけど\nひさしぶりに";
+                                    break;
+                                case 2:
+                                    text = "レストランも\nいきたいわね～";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                        case 2:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "さいきんよく\nかたがこる\nわね～";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                    }
+                }
+            }
+            if (GameObject.Find("Manager").GetComponent<Manager>().bakery_guest == 2 && GameObject.Find("Manager").GetComponent<Manager>().ghost != "obasan2")
+            {
+                switch (pattern)
+                {
+                    case 1:
+                        switch (turn)
+                        {
+                            case 1:
+                                text = "うちははやく\nねちゃうから";
+                                break;
+                            case 2:
+                                text = "ていでんしてても\nきづかなかったわね！";
+                                type = "close";
+                                pattern = Random.Range(1, 3);
+                                break;
+                        }
+                        break;
+                    case 2:
+                        switch (turn)
+                        {
+                            case 1:
+                                text = "あの\nお花やさんの\nむすめさん！";
+                                break;
+                            case 2:
+                                text = "ちいさいのに\nお店番して\nえらいわよね～！";
+                                break;
+                            case 3:
+                                text = "うちの子も\nみならって\nほしいわ～！";
+                                type = "close";
+                                pattern = Random.Range(1, 3);
+                                break;
+                        }
+                        break;
+                }
+            }
+            if (GameObject.Find("Manager").GetComponent<Manager>().bakery_guest == 3)
+            {
+                if (GameObject.Find("Manager").GetComponent<Manager>().ghost != "student")
+                {
+                    switch (pattern)
+                    {
+                        case 1:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "よいガッコウに\nはいるには";
+                                    break;
+                                case 2:
+                                    text = "よい　すいみん\nよい　しょくじ\nそしてそれを";
+                                    break;
+                                case 3:
+                                    text = "おぎなって\nあまるムチャ\nだそーですハイ";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                        case 2:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "パンは\nベンキョウ\nしながら";
+                                    break;
+                                case 2:
+                                    text = "たべられるので\nよいですね";
+                                    break;
+                                case 3:
+                                    text = "ハイ";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                    }
+                }
+                else if (GameObject.Find("Manager").GetComponent<Manager>().ghost == "student")
+                {
+                    switch (pattern)
+                    {
+                        case 1:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "ひっ！\n今せすじが・・";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                        case 2:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "おかしなハート型が\nういてる気が\nしますが";
+                                    break;
+                                case 2:
+                                    text = "気のせい\nですよね？";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                    }
+                }
+            }
+        }
+        if (GameObject.Find("Manager").GetComponent<Manager>().story >= 5)
+        {
+            if (GameObject.Find("Manager").GetComponent<Manager>().bakery_guest == 1)
+            {
+                if (GameObject.Find("Manager").GetComponent<Manager>().ghost != "obasan1")
+                {
+                    switch (pattern)
+                    {
+                        case 1:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "レストランで\nていでんが\nあったそうね～";
+                                    break;
+                                case 2:
+                                    text = "ウチはなんとも\nなくてよかったわ～";
+                                    break;
+                                case 3:
+                                    text = "まっくらだと\nだれかいそうで\nこわいのよ～";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                        case 2:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "パンもいいけど\nひさしぶりに";
+                                    break;
+                                case 2:
+                                    text = "レストランも\nいきたいわね～";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                    }
+                }
+                else if (GameObject.Find("Manager").GetComponent<Manager>().ghost == "obasan1")
+                {
+                    switch (pattern)
+                    {
+                        case 1:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "パンもいいけど\nひさしぶりに";
+                                    break;
+                                case 2:
+                                    text = "レストランも\nいきたいわね～";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                        case 2:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "さいきんよく\nかたがこる\nわね～";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                    }
+                }
+            }
+            if (GameObject.Find("Manager").GetComponent<Manager>().bakery_guest == 2 && GameObject.Find("Manager").GetComponent<Manager>().ghost != "obasan2")
+            {
+                switch (pattern)
+                {
+                    case 1:
+                        switch (turn)
+                        {
+                            case 1:
+                                text = "おなかが\nすいてるときに";
+                                break;
+                            case 2:
+                                text = "めのまえに\nパンがあると\nたまらないわ～。";
+                                type = "close";
+                                pattern = Random.Range(1, 3);
+                                break;
+                        }
+                        break;
+                    case 2:
+                        switch (turn)
+                        {
+                            case 1:
+                                text = "あの\nお花やさんの\nむすめさん！";
+                                break;
+                            case 2:
+                                text = "ちいさいのに\nお店番して\nえらいわよね～！";
+                                break;
+                            case 3:
+                                text = "うちの子も\nみならって\nほしいわ～！";
+                                type = "close";
+                                pattern = Random.Range(1, 3);
+                                break;
+                        }
+                        break;
+                }
+            }
+            if (GameObject.Find("Manager").GetComponent<Manager>().bakery_guest == 3)
+            {
+                if (GameObject.Find("Manager").GetComponent<Manager>().ghost != "student")
+                {
+                    switch (pattern)
+                    {
+                        case 1:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "よいガッコウに\nはいるには";
+                                    break;
+                                case 2:
+                                    text = "よい　すいみん\nよい　しょくじ\nそしてそれを";
+                                    break;
+                                case 3:
+                                    text = "おぎなって\nあまるムチャ\nだそーですハイ";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                        case 2:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "パンは\nベンキョウ\nしながら";
+                                    break;
+                                case 2:
+                                    text = "たべられるので\nよいですね";
+                                    break;
+                                case 3:
+                                    text = "ハイ";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                    }
+                }
+                else if (GameObject.Find("Manager").GetComponent<Manager>().ghost == "student")
+                {
+                    switch (pattern)
+                    {
+                        case 1:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "ひっ！\n今せすじが・・";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                        case 2:
+                            switch (turn)
+                            {
+                                case 1:
+                                    text = "おかしなハート型が\nういてる気が\nしますが";
+                                    break;
+                                case 2:
+                                    text = "気のせい\nですよね？";
+                                    type = "close";
+                                    pattern = Random.Range(1, 3);
+                                    break;
+                            }
+                            break;
+                    }
+                }
+            }
+        }
+        if (GameObject.Find("Manager").GetComponent<Manager>().speed == 0)
+        {
+            gameObject.GetComponent<Text>().text = text;
+            linebreak.SendMessage("on");
+            se.SendMessage("speed0");
+            GetComponent<BoxCollider2D>().enabled = true;
+        }
+        else
+        {
+            start = true;
+            se.SendMessage("Play");
+            motion = "talk";
+        }
+    }
+
+    void Watasu()
+    {
+        watasu = true;
+        killhim.SendMessage("killhim_left");
+        window.SendMessage("open");
+        canvas.SendMessage("open");
+        se.SendMessage("Play");
+        SendMessage("item_motion");
+        if (GameObject.Find("Manager").GetComponent<Manager>().bakery_guest == 1)
+        {
+            if (GameObject.Find("Manager").GetComponent<Manager>().item == "anpan" || GameObject.Find("Manager").GetComponent<Manager>().item == "sandwitch" || GameObject.Find("Manager").GetComponent<Manager>().item == "hotdog" || GameObject.Find("Manager").GetComponent<Manager>().item == "crowassan" || GameObject.Find("Manager").GetComponent<Manager>().item == "chococorone")
+            {
+                switch (turn)
+                {
+                    case 1:
+                        text = "あら\nありがと～";
+                        break;
+                    case 2:
+                        text = "いただいとく\nわ～";
+                        type = "watasu";
+                        GameObject.Find("わたす").SendMessage("watasu");
+                        break;
+                }
+            }
+            else
+            {
+                switch (turn)
+                {
+                    case 1:
+                        text = "まぁ～！\nきれいなお花！";
+                        break;
+                    case 2:
+                        text = "もらっちゃって\nいいの～\nうれしいわ～";
+                        type = "watasu";
+                        break;
+                }
+            }
+        }
+        if (GameObject.Find("Manager").GetComponent<Manager>().bakery_guest == 2)
+        {
+            if (GameObject.Find("Manager").GetComponent<Manager>().item == "anpan" || GameObject.Find("Manager").GetComponent<Manager>().item == "sandwitch" || GameObject.Find("Manager").GetComponent<Manager>().item == "hotdog" || GameObject.Find("Manager").GetComponent<Manager>().item == "crowassan" || GameObject.Find("Manager").GetComponent<Manager>().item == "chococorone")
+            {
+                switch (turn)
+                {
+                    case 1:
+                        text = "もらっていいの？";
+                        break;
+                    case 2:
+                        text = "じゃ、\nえんりょなく";
+                        break;
+                    case 3:
+                        text = "ありがとね";
+                        type = "watasu";
+                        GameObject.Find("わたす").SendMessage("watasu");
+                        break;
+                }
+            }
+            else
+            {
+                switch (turn)
+                {
+                    case 1:
+                        text = "そんなものを\nわたしに？";
+                        break;
+                    case 2:
+                        text = "なにも\nでないわよ！";
+                        break;
+                    case 3:
+                        text = "でもありがとね";
+                        type = "watasu";
+                        break;
+                }
+            }
+        }
+        if (GameObject.Find("Manager").GetComponent<Manager>().bakery_guest == 3)
+        {
+            if (GameObject.Find("Manager").GetComponent<Manager>().item == "anpan" || GameObject.Find("Manager").GetComponent<Manager>().item == "sandwitch" || GameObject.Find("Manager").GetComponent<Manager>().item == "hotdog" || GameObject.Find("Manager").GetComponent<Manager>().item == "crowassan" || GameObject.Find("Manager").GetComponent<Manager>().item == "chococorone")
+            {
+                switch (turn)
+                {
+                    case 1:
+                        text = "ありがとう\nございます！";
+                        break;
+                    case 2:
+                        text = "苦学生ゆえ、\nたすかります！";
+                        type = "watasu";
+                        GameObject.Find("わたす").SendMessage("watasu");
+                        break;
+                }
+            }
+            else
+            {
+                switch (turn)
+                {
+                    case 1:
+                        text = "これを\nボクに‥？";
+                        break;
+                    case 2:
+                        text = "はぁ‥まぁ、\nありがとう\nございます？";
+                        type = "watasu";
+                        break;
+                }
+            }
+        }
+        if (GameObject.Find("Manager").GetComponent<Manager>().speed == 0)
+        {
+            gameObject.GetComponent<Text>().text = text;
+            linebreak.SendMessage("on");
+            se.SendMessage("speed0");
+            GetComponent<BoxCollider2D>().enabled = true;
+        }
+        else
+        {
+            start = true;
+            se.SendMessage("Play");
+            motion = "talk";
+        }
+    }
+
+    void watasu_()
+    {
+        motion = "motion";
+        linebreak.SendMessage("off");
+        GetComponent<BoxCollider2D>().enabled = false;
+        window.SendMessage("close");
+        canvas.SendMessage("close");
+        GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_null";
+        Invoke("close", 1);
+    }
+    void watasanai()
+    {
+        motion = "motion";
+        linebreak.SendMessage("off");
+        GetComponent<BoxCollider2D>().enabled = false;
+        window.SendMessage("close");
+        canvas.SendMessage("close");
+        Invoke("close", 1);
+    }
+
+    void OnMouseDown()
+    {
+        {
+            switch (type)
+            {
+                case "next":
+                    {
+                        Invoke("next", 0.15f);
+                        break;
+                    }
+                case "close":
+                    {
+                        Invoke("close", 0.15f);
+                        break;
+                    }
+                case "watasu":
+                    {
+                        Invoke("watasu_", 0.15f);
+                        break;
+                    }
+                case "watasanai":
+                    {
+                        Invoke("watasanai", 0.15f);
+                        break;
+                    }
+            }
+        }
+    }
+    void item_motion()
+    {
+        switch (GameObject.Find("Manager").GetComponent<Manager>().item)
+        {
+            case "anpan":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_anpan";
+                break;
+            case "sandwitch":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_sandwitch";
+                break;
+            case "hotdog":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_hotdog";
+                break;
+            case "crowassan":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_crowassan";
+                break;
+            case "chococorone":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_chococorone";
+                break;
+            case "margaret_white":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_margaret_white";
+                break;
+            case "margaret_pink":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_margaret_pink";
+                break;
+            case "rose_red":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_rose_red";
+                break;
+            case "rose_white":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_rose_white";
+                break;
+            case "tulip_red":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_tulip_red";
+                break;
+            case "tulip_yellow":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_tulip_yellow";
+                break;
+            case "carnation_red":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_carnation_red";
+                break;
+            case "carnation_pink":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_carnation_pink";
+                break;
+            case "lily":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_lily";
+                break;
+            case "marigold":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_marigold";
+                break;
+            case "dahlia_pink":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_dahlia_pink";
+                break;
+            case "dahlia_white":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_dahlia_white";
+                break;
+            case "rosemary":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_rosemary";
+                break;
+            case "anemone_blue":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_anemone_blue";
+                break;
+            case "anemone_red":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_anemone_red";
+                break;
+            case "anemone_purple":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_anemone_purple";
+                break;
+            case "margaret_bouquet_white":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_margaret_bouquet_white";
+                break;
+            case "margaret_bouquet_pink":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_margaret_bouquet_pink";
+                break;
+            case "margaret_bouquet_whitepink":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_margaret_bouquet_whitepink";
+                break;
+            case "tulip_bouquet_red":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_tulip_bouquet_red";
+                break;
+            case "tulip_bouquet_yellow":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_tulip_bouquet_yellow";
+                break;
+            case "tulip_bouquet_redyellow":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_tulip_bouquet_redyellow";
+                break;
+            case "rose_bouquet_red":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_rose_bouquet_red";
+                break;
+            case "rose_bouquet_white":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_rose_bouquet_white";
+                break;
+            case "rose_bouquet_redwhite":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_rose_bouquet_redwhite";
+                break;
+            case "carnation_bouquet_red":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_carnation_bouquet_red";
+                break;
+            case "carnation_bouquet_pink":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_carnation_bouquet_pink";
+                break;
+            case "carnation_bouquet_redpink":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_carnation_bouquet_redpink";
+                break;
+            case "marigold_bouquet":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_marigold_bouquet";
+                break;
+            case "lily_bouquet":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_lily_bouquet";
+                break;
+            case "rosemary_bouquet":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_rosemary_bouquet";
+                break;
+            case "dahlia_bouquet_pink":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_dahlia_bouquet_pink";
+                break;
+            case "dahlia_bouquet_white":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_dahlia_bouquet_white";
+                break;
+            case "dahlia_bouquet_pinkwhite":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_dahlia_bouquet_pinkwhite";
+                break;
+            case "anemone_bouquet_blue":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_anemone_bouquet_blue";
+                break;
+            case "anemone_bouquet_red":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_anemone_bouquet_red";
+                break;
+            case "anemone_bouquet_purple":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_anemone_bouquet_purple";
+                break;
+            case "anemone_bouquet_bluered":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_anemone_bouquet_bluered";
+                break;
+            case "anemone_bouquet_redpurple":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_anemone_bouquet_redpurple";
+                break;
+            case "anemone_bouquet_bluepurple":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_anemone_bouquet_bluepurple";
+                break;
+            case "anemone_bouquet_blueredpurple":
+                GameObject.Find("Manager").GetComponent<Manager>().killhim = "give_anemone_bouquet_blueredpurple";
+                break;
+        }
+    }
+}

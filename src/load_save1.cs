@@ -1,0 +1,216 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class load_save1 : MonoBehaviour {
+
+	public Texture2D cursorTexture;
+	public GameObject save2;
+	public GameObject save3;
+	public GameObject delete_save1;
+	public GameObject delete_save2;
+	public GameObject delete_save3;
+	public GameObject save1_window1;
+	public GameObject save1_canvas1;
+	public GameObject save1_window2;
+	public GameObject save1_canvas2;
+	public GameObject save1_yes;
+	public GameObject save1_no;
+	
+	void Awake () 
+	{
+		GetComponent<PolygonCollider2D>().enabled = false;
+	}
+	
+	void Update () 
+	{
+		if (GameObject.Find("Manager").GetComponent<Manager>() .clickable == true)
+		{
+			GetComponent<PolygonCollider2D>().enabled = true;
+		}
+		
+		else if (GameObject.Find("Manager").GetComponent<Manager>() .clickable == false)
+		{
+			GetComponent<PolygonCollider2D>().enabled = false;
+		}
+	}
+	
+
+	void OnMouseDown () 
+	{
+		GetComponent<PolygonCollider2D>().enabled = false;
+		GameObject.Find("Manager").GetComponent<Manager>() .clickable = false;
+		save2.SendMessage("off");
+		save3.SendMessage("off");
+		delete_save1.SendMessage("off");
+		delete_save2.SendMessage("off");
+		delete_save3.SendMessage("off");
+		if (PlayerPrefs.HasKey("save1") == true)
+			{
+				GameObject.Find("Manager").GetComponent<Manager>().data = ("save1"); 
+		        GameObject.Find("Manager").GetComponent<Manager>().story = PlayerPrefs.GetInt("save1_story"); 
+		    	GameObject.Find("Manager").GetComponent<Manager>().day = PlayerPrefs.GetInt("save1_day");
+		    	GameObject.Find("Manager").GetComponent<Manager>().time = PlayerPrefs.GetString("save1_time");
+		        GameObject.Find("Manager").GetComponent<Manager>().money = PlayerPrefs.GetInt("save1_money");
+			    GameObject.Find("Manager").GetComponent<Manager>().item_int = PlayerPrefs.GetInt("save1_item_int");
+			    GameObject.Find("Manager").GetComponent<Manager>().boy_stomach = PlayerPrefs.GetInt("save1_boy_stomach");
+			    GameObject.Find("Manager").GetComponent<Manager>().homeless_stomach = PlayerPrefs.GetInt("save1_homeless_stomach");
+			    GameObject.Find("Manager").GetComponent<Manager>().taxi_likable = PlayerPrefs.GetInt("save1_taxi_likable");
+			    GameObject.Find("Manager").GetComponent<Manager>().bakery_guest = PlayerPrefs.GetInt("save1_bakery_guest");
+			    GameObject.Find("Manager").GetComponent<Manager>().restrant_menu = PlayerPrefs.GetInt("save1_restrant_menu");
+			    GameObject.Find("Manager").GetComponent<Manager>().table1 = PlayerPrefs.GetInt("save1_table1");
+			    GameObject.Find("Manager").GetComponent<Manager>().table2 = PlayerPrefs.GetInt("save1_table2");
+			    GameObject.Find("Manager").GetComponent<Manager>().table3 = PlayerPrefs.GetInt("save1_table3");
+			    GameObject.Find("Manager").GetComponent<Manager>().guest_menu1 = PlayerPrefs.GetInt("save1_guest_menu1");
+			    GameObject.Find("Manager").GetComponent<Manager>().guest_menu2 = PlayerPrefs.GetInt("save1_guest_menu2");
+			    GameObject.Find("Manager").GetComponent<Manager>().guest_menu3 = PlayerPrefs.GetInt("save1_guest_menu3");
+			    GameObject.Find("Manager").GetComponent<Manager>().guest_menu4 = PlayerPrefs.GetInt("save1_guest_menu4");
+			    GameObject.Find("Manager").GetComponent<Manager>().guest_menu5 = PlayerPrefs.GetInt("save1_guest_menu5");
+			    GameObject.Find("Manager").GetComponent<Manager>().guest_menu6 = PlayerPrefs.GetInt("save1_guest_menu6");
+			    GameObject.Find("Manager").GetComponent<Manager>().part_time_lv = PlayerPrefs.GetInt("save1_part_time_lv");
+			    GameObject.Find("Manager").GetComponent<Manager>().flowermenu1 = PlayerPrefs.GetInt("save1_flowermenu1");
+			    GameObject.Find("Manager").GetComponent<Manager>().flowermenu2 = PlayerPrefs.GetInt("save1_flowermenu2");
+			    GameObject.Find("Manager").GetComponent<Manager>().flowermenu3 = PlayerPrefs.GetInt("save1_flowermenu3");
+			    GameObject.Find("Manager").GetComponent<Manager>().flowermenu4 = PlayerPrefs.GetInt("save1_flowermenu4");
+			    GameObject.Find("Manager").GetComponent<Manager>().anpan = PlayerPrefs.GetInt("save1_anpan");
+			    GameObject.Find("Manager").GetComponent<Manager>().sandwitch = PlayerPrefs.GetInt("save1_sandwitch");
+			    GameObject.Find("Manager").GetComponent<Manager>().hotdog = PlayerPrefs.GetInt("save1_hotdog");
+			    GameObject.Find("Manager").GetComponent<Manager>().crowassan = PlayerPrefs.GetInt("save1_crowassan");
+			    GameObject.Find("Manager").GetComponent<Manager>().chococorone = PlayerPrefs.GetInt("save1_chococorone");
+			    GameObject.Find("Manager").GetComponent<Manager>().margaret_white = PlayerPrefs.GetInt("save1_margaret_white");
+			    GameObject.Find("Manager").GetComponent<Manager>().margaret_pink = PlayerPrefs.GetInt("save1_margaret_pink");
+			    GameObject.Find("Manager").GetComponent<Manager>().rose_red = PlayerPrefs.GetInt("save1_rose_red");
+			    GameObject.Find("Manager").GetComponent<Manager>().rose_white = PlayerPrefs.GetInt("save1_rose_white");
+			    GameObject.Find("Manager").GetComponent<Manager>().tulip_red = PlayerPrefs.GetInt("save1_tulip_red");
+			    GameObject.Find("Manager").GetComponent<Manager>().tulip_yellow = PlayerPrefs.GetInt("save1_tulip_yellow");
+			    GameObject.Find("Manager").GetComponent<Manager>().carnation_red = PlayerPrefs.GetInt("save1_carnation_red");
+			    GameObject.Find("Manager").GetComponent<Manager>().carnation_pink = PlayerPrefs.GetInt("save1_carnation_pink");
+			    GameObject.Find("Manager").GetComponent<Manager>().lily = PlayerPrefs.GetInt("save1_lily");
+			    GameObject.Find("Manager").GetComponent<Manager>().marigold = PlayerPrefs.GetInt("save1_marigold");
+			    GameObject.Find("Manager").GetComponent<Manager>().dahlia_pink = PlayerPrefs.GetInt("save1_dahlia_pink");
+			    GameObject.Find("Manager").GetComponent<Manager>().dahlia_white = PlayerPrefs.GetInt("save1_dahlia_white");
+			    GameObject.Find("Manager").GetComponent<Manager>().rosemary = PlayerPrefs.GetInt("save1_rosemary");
+			    GameObject.Find("Manager").GetComponent<Manager>().anemone_blue = PlayerPrefs.GetInt("save1_anemone_blue");
+			    GameObject.Find("Manager").GetComponent<Manager>().anemone_red = PlayerPrefs.GetInt("save1_anemone_red");
+			    GameObject.Find("Manager").GetComponent<Manager>().anemone_purple = PlayerPrefs.GetInt("save1_anemone_purple");
+		        GameObject.Find("Manager").GetComponent<Manager>().margaret_bouquet_white = PlayerPrefs.GetInt("save1_margaret_bouquet_white");
+			    GameObject.Find("Manager").GetComponent<Manager>().margaret_bouquet_pink = PlayerPrefs.GetInt("save1_margaret_bouquet_pink"); 
+			    GameObject.Find("Manager").GetComponent<Manager>().margaret_bouquet_whitepink = PlayerPrefs.GetInt("save1_margaret_bouquet_whitepink");
+			    GameObject.Find("Manager").GetComponent<Manager>().tulip_bouquet_red = PlayerPrefs.GetInt("save1_tulip_bouquet_red");
+			    GameObject.Find("Manager").GetComponent<Manager>().tulip_bouquet_yellow = PlayerPrefs.GetInt("save1_tulip_bouquet_yellow");
+			    GameObject.Find("Manager").GetComponent<Manager>().tulip_bouquet_redyellow = PlayerPrefs.GetInt("save1_tulip_bouquet_redyellow");
+			    GameObject.Find("Manager").GetComponent<Manager>().rose_bouquet_red = PlayerPrefs.GetInt("save1_rose_bouquet_red");
+			    GameObject.Find("Manager").GetComponent<Manager>().rose_bouquet_white = PlayerPrefs.GetInt("save1_rose_bouquet_white");
+			    GameObject.Find("Manager").GetComponent<Manager>().rose_bouquet_redwhite = PlayerPrefs.GetInt("save1_rose_bouquet_redwhite");
+			    GameObject.Find("Manager").GetComponent<Manager>().carnation_bouquet_red = PlayerPrefs.GetInt("save1_carnation_bouquet_red");
+			    GameObject.Find("Manager").GetComponent<Manager>().carnation_bouquet_pink = PlayerPrefs.GetInt("save1_carnation_bouquet_pink");
+			    GameObject.Find("Manager").GetComponent<Manager>().carnation_bouquet_redpink = PlayerPrefs.GetInt("save1_carnation_bouquet_redpink");
+			    GameObject.Find("Manager").GetComponent<Manager>().marigold_bouquet = PlayerPrefs.GetInt("save1_marigold_bouquet");
+			    GameObject.Find("Manager").GetComponent<Manager>().lily_bouquet = PlayerPrefs.GetInt("save1_lily_bouquet");
+			    GameObject.Find("Manager").GetComponent<Manager>().rosemary_bouquet = PlayerPrefs.GetInt("save1_rosemary_bouquet");
+			    GameObject.Find("Manager").GetComponent<Manager>().dahlia_bouquet_pink = PlayerPrefs.GetInt("save1_dahlia_bouquet_pink");
+			    GameObject.Find("Manager").GetComponent<Manager>().dahlia_bouquet_white = PlayerPrefs.GetInt("save1_dahlia_bouquet_white");
+			    GameObject.Find("Manager").GetComponent<Manager>().dahlia_bouquet_pinkwhite = PlayerPrefs.GetInt("save1_dahlia_bouquet_pinkwhite");
+			    GameObject.Find("Manager").GetComponent<Manager>().anemone_bouquet_blue = PlayerPrefs.GetInt("save1_anemone_bouquet_blue");
+			    GameObject.Find("Manager").GetComponent<Manager>().anemone_bouquet_red = PlayerPrefs.GetInt("save1_anemone_bouquet_red");
+			    GameObject.Find("Manager").GetComponent<Manager>().anemone_bouquet_purple = PlayerPrefs.GetInt("save1_anemone_bouquet_purple");
+			    GameObject.Find("Manager").GetComponent<Manager>().anemone_bouquet_bluered = PlayerPrefs.GetInt("save1_anemone_bouquet_bluered");
+			    GameObject.Find("Manager").GetComponent<Manager>().anemone_bouquet_redpurple = PlayerPrefs.GetInt("save1_anemone_bouquet_redpurple");
+			    GameObject.Find("Manager").GetComponent<Manager>().anemone_bouquet_bluepurple = PlayerPrefs.GetInt("save1_anemone_bouquet_bluepurple");
+			    GameObject.Find("Manager").GetComponent<Manager>().anemone_bouquet_blueredpurple = PlayerPrefs.GetInt("save1_anemone_bouquet_blueredpurple");
+			    GameObject.Find("Manager").GetComponent<Manager>().item1 = PlayerPrefs.GetString("save1_item1");
+			    GameObject.Find("Manager").GetComponent<Manager>().item2 = PlayerPrefs.GetString("save1_item2");
+			    GameObject.Find("Manager").GetComponent<Manager>().item3 = PlayerPrefs.GetString("save1_item3");
+			    GameObject.Find("Manager").GetComponent<Manager>().item4 = PlayerPrefs.GetString("save1_item4");
+			    GameObject.Find("Manager").GetComponent<Manager>().item5 = PlayerPrefs.GetString("save1_item5");
+			    GameObject.Find("Manager").GetComponent<Manager>().item6 = PlayerPrefs.GetString("save1_item6");
+			    GameObject.Find("Manager").GetComponent<Manager>().item7 = PlayerPrefs.GetString("save1_item7");
+			    GameObject.Find("Manager").GetComponent<Manager>().item8 = PlayerPrefs.GetString("save1_item8");
+			    GameObject.Find("Manager").GetComponent<Manager>().item9 = PlayerPrefs.GetString("save1_item9");
+			    GameObject.Find("Manager").GetComponent<Manager>().item10 = PlayerPrefs.GetString("save1_item10");
+			    GameObject.Find("Manager").GetComponent<Manager>().item11 = PlayerPrefs.GetString("save1_item11");
+			    GameObject.Find("Manager").GetComponent<Manager>().item12 = PlayerPrefs.GetString("save1_item12");
+			    GameObject.Find("Manager").GetComponent<Manager>().item13 = PlayerPrefs.GetString("save1_item13");
+			    GameObject.Find("Manager").GetComponent<Manager>().item14 = PlayerPrefs.GetString("save1_item14");
+			    GameObject.Find("Manager").GetComponent<Manager>().item15 = PlayerPrefs.GetString("save1_item15");
+			    GameObject.Find("Manager").GetComponent<Manager>().item16 = PlayerPrefs.GetString("save1_item16");
+			    GameObject.Find("Manager").GetComponent<Manager>().item17 = PlayerPrefs.GetString("save1_item17");
+			    GameObject.Find("Manager").GetComponent<Manager>().item18 = PlayerPrefs.GetString("save1_item18");
+			    GameObject.Find("Manager").GetComponent<Manager>().item19 = PlayerPrefs.GetString("save1_item19");	    	
+		    	if (GameObject.Find("Manager").GetComponent<Manager>().time == "day")
+		    	{
+			    GameObject.Find("Manager").GetComponent<Manager>().killhim = ("start");
+		    	GameObject.Find("Manager").GetComponent<Manager>().switch_ = ("on");
+		        GameObject.Find("Manager").GetComponent<Manager>().in_out = ("in");
+
+		    	GameObject.Find("FadeIN").GetComponent<SpriteRenderer>() .enabled = true;
+				GameObject.Find("FadeIN").GetComponent<TweenAlphaSprite>() .enabled = true;
+			
+				//ゲームBGMをフェードアウトさせる
+				GameObject.Find("BGM").GetComponent<sound_Fade>() .vol_before = 0.5f;
+				GameObject.Find("BGM").GetComponent<sound_Fade>() .vol_after  = 0f;
+				GameObject.Find("BGM").GetComponent<sound_Fade>() .start = true; 
+			
+				//1.2秒後、シーン変更
+				Invoke("Day", 1.2f);
+		    	}
+		    	
+	    		else if (GameObject.Find("Manager").GetComponent<Manager>().time == "night")
+		    	{
+			    GameObject.Find("Manager").GetComponent<Manager>().killhim = ("start");
+		    	GameObject.Find("Manager").GetComponent<Manager>().switch_ = ("on");
+		        GameObject.Find("Manager").GetComponent<Manager>().in_out = ("in");
+
+		    	GameObject.Find("FadeIN").GetComponent<SpriteRenderer>() .enabled = true;
+				GameObject.Find("FadeIN").GetComponent<TweenAlphaSprite>() .enabled = true;
+			
+				//ゲームBGMをフェードアウトさせる
+				GameObject.Find("BGM").GetComponent<sound_Fade>() .vol_before = 0.5f;
+				GameObject.Find("BGM").GetComponent<sound_Fade>() .vol_after  = 0f;
+				GameObject.Find("BGM").GetComponent<sound_Fade>() .start = true; 
+			
+				//1.2秒後、シーン変更
+				Invoke("Night", 1.2f);
+		    	}
+		   } 	
+
+			else if (PlayerPrefs.HasKey("save1") == false)
+			{
+				save1_window1.SendMessage("open");
+				save1_canvas1.SendMessage("open");
+				save1_window2.SendMessage("open");
+				save1_canvas2.SendMessage("open");
+				save1_yes.SendMessage("open");
+				save1_no.SendMessage("open");
+			} 
+	}
+	
+	void Day () 
+	{
+		Application.LoadLevel("room-day");
+	}
+	
+	void Night () 
+	{
+		Application.LoadLevel("room-night");
+	}
+
+	void OnMouseEnter ()
+	{
+		Cursor.SetCursor(cursorTexture, new Vector2(12, 8), CursorMode.Auto);
+	}
+
+	void OnMouseExit ()
+	{
+		Cursor.SetCursor(null, Vector2.zero, CursorMode.Auto);
+	}
+
+	void on ()
+	{
+		GetComponent<PolygonCollider2D>().enabled = true;
+	}
+
+	void off ()
+	{
+		GetComponent<PolygonCollider2D>().enabled = false;
+	}
+}

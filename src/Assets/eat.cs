@@ -1,0 +1,7 @@
+using UnityEngine;
+
+//「たべる」ボタン
+public class eat : MonoBehaviour {
+	//食べはじめたときの位置
+	public string position;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+//お客さんのリアクション (ふきだし)
+public class part_time_reaction : MonoBehaviour {
+	//"call" "pop" "miss" ""
+	public string mode = "";
+}

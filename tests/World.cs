@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Builds a scene's objects as the scene holds them: made inactive, wired, then woken together (as a level load does).
+public abstract class World : IDisposable
+{
+	readonly List<GameObject> pending = new List<GameObject>();
+	readonly string prefs = Path.Combine(Path.GetTempPath(), "killhim-test-" + Guid.NewGuid() + ".txt");
+	protected Manager M;
+
+	protected World()
+	{
+		Host.Reset();
+		Host.Throw = true;
+		PlayerPrefs.Path = prefs;
+		M = new GameObject("Manager").AddComponent<Manager>();
+	}
+
+	public void Dispose() { Host.Reset(); File.Delete(prefs); }
+
+	// an object with these components, inactive until Go()
+	protected GameObject O(string name, params Type[] components)
+	{
+		GameObject g = new GameObject(name);
+		g.SetActive(false);
+		foreach (Type t in components) g.AddComponent(t);
+		pending.Add(g);
+		return g;
+	}
+
+	protected T S<T>(string name, params Type[] components) where T : Component
+	{
+		List<Type> all = new List<Type>(components) { typeof(T) };
+		return O(name, all.ToArray()).GetComponent<T>();
+	}
+
+	protected void Go()
+	{
+		List<GameObject> list = new List<GameObject>(pending);
+		pending.Clear();
+		foreach (GameObject g in list) g.SetActive(true);
+	}
+
+	protected static readonly Type Box = typeof(BoxCollider2D), Poly = typeof(PolygonCollider2D), Sprite = typeof(SpriteRenderer),
+		Anim = typeof(Animator), Audio = typeof(AudioSource), Text = typeof(UnityEngine.UI.Text), Canvas = typeof(Canvas);
+
+	// FadeIN (0→1) and FadeOUT (1→0), as every scene holds them
+	protected void Fades()
+	{
+		TweenAlphaSprite fin = S<TweenAlphaSprite>("FadeIN", Sprite);
+		fin.from = 0f; fin.to = 1f; fin.enabled = false;
+		S<TweenAlphaSprite>("FadeOUT", Sprite);
+	}
+
+	protected static string Level { get { return Application.loadedLevelName; } }
+	protected static bool Loaded(string level) { return ((IList<string>)Host.Levels).Contains(level); }
+}

@@ -39,6 +39,16 @@ public abstract class World : IDisposable
 		return O(name, all.ToArray()).GetComponent<T>();
 	}
 
+	// the scene's other objects behind a script's public GameObject fields: plain objects named as the fields
+	protected T Wire<T>(T c) where T : Component
+	{
+		foreach (System.Reflection.FieldInfo f in c.GetType().GetFields())
+			if (f.FieldType == typeof(GameObject) && (GameObject)f.GetValue(c) == null) f.SetValue(c, O(f.Name));
+		return c;
+	}
+
+	protected T W<T>(string name, params Type[] components) where T : Component { return Wire(S<T>(name, components)); }
+
 	protected void Go()
 	{
 		List<GameObject> list = new List<GameObject>(pending);
@@ -56,6 +66,21 @@ public abstract class World : IDisposable
 		fin.from = 0f; fin.to = 1f; fin.enabled = false;
 		S<TweenAlphaSprite>("FadeOUT", Sprite);
 	}
+
+	// the typing sound: text_se and the se it plays
+	protected GameObject Se()
+	{
+		text_se t = S<text_se>("se");
+		se s = S<se>("se_1", Audio);
+		t.next = s.gameObject; s.se_ = t.gameObject; s.next = s.gameObject;
+		return t.gameObject;
+	}
+
+	// a click once the collider has followed the Manager (the scripts switch colliders in Update)
+	protected static bool Tap(GameObject g) { Host.Frame(); return Host.Click(g); }
+	protected static bool Tap(Component c) { return Tap(c.gameObject); }
+	protected static string TextOf(GameObject g) { return g.GetComponent<UnityEngine.UI.Text>().text; }
+	protected static string TextOf(Component c) { return TextOf(c.gameObject); }
 
 	protected static string Level { get { return Application.loadedLevelName; } }
 	protected static bool Loaded(string level) { return ((IList<string>)Host.Levels).Contains(level); }

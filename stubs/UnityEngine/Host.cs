@@ -10,7 +10,7 @@ namespace UnityEngine
 {
 	public static class Host
 	{
-		internal sealed class Pending { public MonoBehaviour target; public string method; public float due; public long order; }
+		internal sealed class Pending { public MonoBehaviour target; public string method; public double due; public long order; }
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<Object> destroyQueue = new List<Object>();
@@ -19,6 +19,7 @@ namespace UnityEngine
 		internal static readonly List<string> errors = new List<string>();
 		internal static bool pressed;
 		static long order;
+		static double now;
 
 		/// <summary>The levels loaded (LoadLevel and LoadLevelAdditive), in order.</summary>
 		public static IReadOnlyList<string> Levels { get { return levels; } }
@@ -32,7 +33,7 @@ namespace UnityEngine
 		{
 			foreach (GameObject g in objects) { g.destroyed = true; foreach (Component c in g.components) c.destroyed = true; }
 			objects.Clear(); destroyQueue.Clear(); invokes.Clear(); levels.Clear(); errors.Clear();
-			pressed = false; Time.time = 0f; Time.deltaTime = 0f;
+			pressed = false; now = 0; Time.time = 0f; Time.deltaTime = 0f;
 			Screen.Reset(); Application.Reset(); AudioListener.volume = 1f;
 		}
 
@@ -40,7 +41,8 @@ namespace UnityEngine
 		public static void Frame(float dt = 1f / 60f)
 		{
 			Time.deltaTime = dt;
-			Time.time += dt;
+			now += dt;
+			Time.time = (float)now;
 			foreach (MonoBehaviour m in Live()) Message(m, "FixedUpdate");
 			foreach (MonoBehaviour m in Live().Where(m => !m.started)) { m.started = true; Message(m, "Start"); }
 			foreach (MonoBehaviour m in Live()) Message(m, "Update");
@@ -52,8 +54,8 @@ namespace UnityEngine
 		/// <summary>Lets game time pass, frame by frame.</summary>
 		public static void Wait(float seconds, float dt = 1f / 60f)
 		{
-			float end = Time.time + seconds - dt / 2f;
-			while (Time.time < end) Frame(dt);
+			double end = now + seconds - dt / 2.0;
+			while (now < end) Frame(dt);
 		}
 
 		/// <summary>A mouse press on the object, as the engine gives it: only on an active object with an enabled Collider2D.</summary>
@@ -81,7 +83,7 @@ namespace UnityEngine
 		{
 			while (true)
 			{
-				Pending p = invokes.Where(i => i.due <= Time.time + 1e-4f).OrderBy(i => i.due).ThenBy(i => i.order).FirstOrDefault();
+				Pending p = invokes.Where(i => i.due <= now + 1e-6).OrderBy(i => i.due).ThenBy(i => i.order).FirstOrDefault();
 				if (p == null) return;
 				invokes.Remove(p);
 				if (p.target.destroyed || !p.target.gameObject.activeInHierarchy) continue;
@@ -114,7 +116,7 @@ namespace UnityEngine
 
 		internal static void Schedule(MonoBehaviour m, string method, float time)
 		{
-			invokes.Add(new Pending { target = m, method = method, due = Time.time + time, order = order++ });
+			invokes.Add(new Pending { target = m, method = method, due = now + time, order = order++ });
 		}
 
 		// Awake, then OnEnable, once the object is active

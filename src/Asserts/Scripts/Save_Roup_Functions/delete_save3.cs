@@ -35,9 +35,9 @@ public class delete_save3 : MonoBehaviour {
 			GetComponent<Renderer>().enabled = false;
 		}
 
-		if (GameObject.Find ("Manager").GetComponent<Manager> ().clickable) {
+		if (GameObject.Find ("Manager").GetComponent<Manager> ().clickable && PlayerPrefs.HasKey ("save3")) {
 			GetComponent<BoxCollider2D>().enabled = true;
-		} else if (!GameObject.Find ("Manager").GetComponent<Manager> ().clickable) {
+		} else {
 			GetComponent<BoxCollider2D>().enabled = false;
 		}
 

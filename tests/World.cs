@@ -6,10 +6,9 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Builds a scene's objects as the scene holds them: made inactive, wired, then woken together (as a level load does).
+// Builds a scene's objects as the scene holds them: made, wired, then woken together (as a level load does).
 public abstract class World : IDisposable
 {
-	readonly List<GameObject> pending = new List<GameObject>();
 	readonly string prefs = Path.Combine(Path.GetTempPath(), "killhim-test-" + Guid.NewGuid() + ".txt");
 	protected Manager M;
 
@@ -23,13 +22,12 @@ public abstract class World : IDisposable
 
 	public void Dispose() { Host.Reset(); File.Delete(prefs); }
 
-	// an object with these components, inactive until Go()
+	// an object with these components, woken at Go()
 	protected GameObject O(string name, params Type[] components)
 	{
+		Host.BeginLoad();
 		GameObject g = new GameObject(name);
-		g.SetActive(false);
 		foreach (Type t in components) g.AddComponent(t);
-		pending.Add(g);
 		return g;
 	}
 
@@ -49,12 +47,7 @@ public abstract class World : IDisposable
 
 	protected T W<T>(string name, params Type[] components) where T : Component { return Wire(S<T>(name, components)); }
 
-	protected void Go()
-	{
-		List<GameObject> list = new List<GameObject>(pending);
-		pending.Clear();
-		foreach (GameObject g in list) g.SetActive(true);
-	}
+	protected void Go() { Host.EndLoad(); }
 
 	protected static readonly Type Box = typeof(BoxCollider2D), Poly = typeof(PolygonCollider2D), Sprite = typeof(SpriteRenderer),
 		Anim = typeof(Animator), Audio = typeof(AudioSource), Text = typeof(UnityEngine.UI.Text), Canvas = typeof(Canvas);

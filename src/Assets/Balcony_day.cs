@@ -6,6 +6,7 @@ public class Balcony_day : MonoBehaviour {
 		GameObject.Find ("Manager").GetComponent<Manager>().menu = false;
 		GameObject.Find ("Manager").GetComponent<Manager>().clickable = false;
 		Application.LoadLevelAdditive ("menu");
+		Invoke ("clickable",1.2f);
 		GameObject.Find ("FadeOUT").GetComponent<SpriteRenderer> ().enabled = true;
 		GameObject.Find ("Manager").GetComponent<Manager>().scene = "balcony-day";
 		GameObject.Find ("Manager").GetComponent<Manager>().time = "day" ;

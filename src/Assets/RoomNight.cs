@@ -17,6 +17,7 @@ public class RoomNight : MonoBehaviour {
 		GameObject.Find("Manager").GetComponent<Manager>().menu = false;
 		GameObject.Find("Manager").GetComponent<Manager>().clickable = false;
 		Application.LoadLevelAdditive("menu");
+		Invoke("clickable",1.2f);
 		GameObject.Find("Manager").GetComponent<Manager>().scene="room-night";
 		GameObject.Find("Manager").GetComponent<Manager>().time="night";
 		GameObject.Find("Manager").GetComponent<Manager>().in_out="in";

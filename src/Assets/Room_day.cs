@@ -12,6 +12,7 @@ public class Room_day : MonoBehaviour {
 		GameObject.Find("Manager").GetComponent<Manager>().menu = false;
 		GameObject.Find("Manager").GetComponent<Manager>().clickable = false;
 		Application.LoadLevelAdditive("menu");
+		Invoke("clickable",1.2f);
 		GameObject.Find("Manager").GetComponent<Manager>().scene="room-day";
 		GameObject.Find("Manager").GetComponent<Manager>().time="day";
 		GameObject.Find("Manager").GetComponent<Manager>().in_out="in";

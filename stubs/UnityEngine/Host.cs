@@ -28,12 +28,27 @@ namespace UnityEngine
 		/// <summary>Throw script exceptions at once instead of logging them as the engine does.</summary>
 		public static bool Throw { get; set; }
 
+		static List<GameObject> loading;
+		internal static bool IsLoading { get { return loading != null; } }
+		internal static void Made(GameObject g) { loading?.Add(g); }
+
+		/// <summary>A level's load: the objects made from now on wake (Awake, OnEnable) together at EndLoad, once all are made and wired.</summary>
+		public static void BeginLoad() { loading ??= new List<GameObject>(); }
+
+		public static void EndLoad()
+		{
+			List<GameObject> made = loading ?? new List<GameObject>();
+			loading = null;
+			foreach (GameObject g in made)
+				if (g.activeInHierarchy) foreach (Component c in g.components.ToList()) Wake(c);
+		}
+
 		/// <summary>Empties the world: objects, pending Invokes, levels, errors, time.</summary>
 		public static void Reset()
 		{
 			foreach (GameObject g in objects) { g.destroyed = true; foreach (Component c in g.components) c.destroyed = true; }
 			objects.Clear(); destroyQueue.Clear(); invokes.Clear(); levels.Clear(); errors.Clear();
-			pressed = false; now = 0; Time.time = 0f; Time.deltaTime = 0f;
+			pressed = false; now = 0; loading = null; Time.time = 0f; Time.deltaTime = 0f;
 			Screen.Reset(); Application.Reset(); AudioListener.volume = 1f;
 		}
 

@@ -52,6 +52,7 @@ namespace UnityEngine
 			transform.owner = this;
 			components.Add(transform);
 			Host.objects.Add(this);
+			Host.Made(this);
 		}
 
 		public bool activeSelf { get { return activeSelf_; } }
@@ -70,7 +71,7 @@ namespace UnityEngine
 			Component c = (Component)Activator.CreateInstance(type, true);
 			c.owner = this;
 			components.Add(c);
-			if (activeInHierarchy) Host.Wake(c);
+			if (activeInHierarchy && !Host.IsLoading) Host.Wake(c);
 			return c;
 		}
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }

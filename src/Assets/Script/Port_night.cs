@@ -9,6 +9,7 @@ public class Port_night : MonoBehaviour {
 		GameObject.Find ("Manager").GetComponent<Manager> ().clickable = false;
 
 		Application.LoadLevelAdditive ("menu");
+		Invoke ("clickable",1.2f);
 
 		GameObject.Find ("FadeOUT").GetComponent<SpriteRenderer> ().enabled = true;
 		

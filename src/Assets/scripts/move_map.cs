@@ -17,6 +17,11 @@ public class move_map : MonoBehaviour {
             SendMessage("bar_anim");
         }
 
+        if (allow_u == true)
+        {
+            SendMessage("allow_u_anim");
+        }
+
         if (allow_l == true)
         {
             SendMessage("allow_l_anim");
@@ -57,13 +62,13 @@ public class move_map : MonoBehaviour {
     void allow_u_anim()
     {
         transform.Translate(0, -0.02f, 0);
-        Invoke("allow_d_anim2", 0.5f);
+        Invoke("allow_u_anim2", 0.5f);
     }
 
     void allow_u_anim2()
     {
         transform.Translate(0, 0.02f, 0);
-        Invoke("allow_d_anim", 0.5f);
+        Invoke("allow_u_anim", 0.5f);
     }
 
     void allow_l_anim()

@@ -9,6 +9,7 @@ public class Town_day : MonoBehaviour {
 		GameObject.Find( "Manager" ).GetComponent<Manager>().clickable = false;
 		//Menu読み込み
 		Application.LoadLevelAdditive("menu");
+		Invoke("clickable",1.2f);
 		//フェードアウト
 		GameObject.Find("FadeOUT").GetComponent<SpriteRenderer>().enabled = true;
 		//シーン名共有

@@ -8,6 +8,7 @@ public class Station_day : MonoBehaviour {
 		GameObject.Find("Manager").GetComponent<Manager>().clickable = false;
 
 		Application.LoadLevelAdditive("menu");
+		Invoke("clickable",1.2f);
 
 		GameObject.Find("FadeOUT").GetComponent<SpriteRenderer>().enabled = true;
 		GameObject.Find("Manager").GetComponent<Manager>().scene = "station-day";

@@ -7,17 +7,6 @@ public class WalkTests : World
 {
 	public WalkTests() { Fades(); }
 
-	// a map target: its two colliders (pc_col / android_col) and the scene's objects behind its fields
-	Component Trigger(Type type, string name)
-	{
-		Type col = type.GetField("pc_col").FieldType;
-		GameObject g = O(name, col, type);
-		Component t = g.GetComponent(type);
-		type.GetField("pc_col").SetValue(t, g.GetComponent(col));
-		type.GetField("android_col").SetValue(t, g.AddComponent(col));
-		return Wire(t);
-	}
-
 	[Fact]
 	public void ArrivingInTheRoomByDayTurnsStartIntoEntranceAndInputComesBackAfterTheFade()
 	{

@@ -47,6 +47,23 @@ public abstract class World : IDisposable
 
 	protected T W<T>(string name, params Type[] components) where T : Component { return Wire(S<T>(name, components)); }
 
+	// a map target: its two colliders (pc_col / android_col) and the scene's objects behind its fields
+	protected Component Trigger(Type type, string name, Action<Component> set = null)
+	{
+		Type col = type.GetField("pc_col").FieldType;
+		GameObject g = O(name, col, type);
+		Component t = g.GetComponent(type);
+		type.GetField("pc_col").SetValue(t, g.GetComponent(col));
+		type.GetField("android_col").SetValue(t, g.AddComponent(col));
+		set?.Invoke(t);
+		return Wire(t);
+	}
+
+	protected T Trigger<T>(string name, Action<T> set = null) where T : Component
+	{
+		return (T)Trigger(typeof(T), name, set == null ? null : c => set((T)c));
+	}
+
 	protected void Go() { Host.EndLoad(); }
 
 	protected static readonly Type Box = typeof(BoxCollider2D), Poly = typeof(PolygonCollider2D), Sprite = typeof(SpriteRenderer),

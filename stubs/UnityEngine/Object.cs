@@ -69,6 +69,9 @@ namespace UnityEngine
 		public Component AddComponent(Type type)
 		{
 			Component c = (Component)Activator.CreateInstance(type, true);
+			// the engine's serializer gives public string fields "" rather than null
+			foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public))
+				if (f.FieldType == typeof(string) && f.GetValue(c) == null) f.SetValue(c, "");
 			c.owner = this;
 			components.Add(c);
 			if (activeInHierarchy && !Host.IsLoading) Host.Wake(c);

@@ -5,22 +5,10 @@ using Xunit;
 // J19-J22, J37: the light, the telephone, the bed, the objective and the ghost in the room
 public class RoomTests : World
 {
-	GameObject linebreak;
-
 	public RoomTests()
 	{
 		Fades();
 		S<story>("story");
-		linebreak = O("linebreak", Sprite, Anim, typeof(linebreak));
-	}
-
-	// a dialogue's text with its window, canvas, typing sound and line-break mark
-	T Dialogue<T>(string name) where T : Component
-	{
-		T t = S<T>(name, Text, Box, Audio);
-		typeof(T).GetField("se")?.SetValue(t, Se());
-		typeof(T).GetField("linebreak")?.SetValue(t, linebreak);
-		return t;
 	}
 
 	// the room as Room_day / RoomNight make it, input on
@@ -110,7 +98,7 @@ public class RoomTests : World
 		text.bed_yes = yes.gameObject; text.bed_no = no.gameObject;
 		yes.bed_text = no.bed_text = text.gameObject;
 		yes.bed_no = no.gameObject; no.bed_yes = yes.gameObject;
-		yes.linebreak = no.linebreak = linebreak;
+		yes.linebreak = no.linebreak = Linebreak();
 		Wire(text); Wire(yes); Wire(no);
 		bed b = Trigger<bed>("bed", x => { x.bed_text = text.gameObject; x.killhim_bed = GameObject.Find("killhim_bed"); });
 		Go();

@@ -37,11 +37,11 @@ public abstract class World : IDisposable
 		return O(name, all.ToArray()).GetComponent<T>();
 	}
 
-	// the scene's other objects behind a script's public GameObject fields: plain objects named as the fields
+	// the scene's other objects behind a script's public GameObject fields: plain sprites named as the fields
 	protected T Wire<T>(T c) where T : Component
 	{
 		foreach (System.Reflection.FieldInfo f in c.GetType().GetFields())
-			if (f.FieldType == typeof(GameObject) && (GameObject)f.GetValue(c) == null) f.SetValue(c, O(f.Name));
+			if (f.FieldType == typeof(GameObject) && (GameObject)f.GetValue(c) == null) f.SetValue(c, O(f.Name, Sprite, Anim));
 		return c;
 	}
 
@@ -84,6 +84,29 @@ public abstract class World : IDisposable
 		se s = S<se>("se_1", Audio);
 		t.next = s.gameObject; s.se_ = t.gameObject; s.next = s.gameObject;
 		return t.gameObject;
+	}
+
+	// the line-break mark under a dialogue
+	protected GameObject Linebreak()
+	{
+		return GameObject.Find("linebreak") ?? O("linebreak", Sprite, Anim, typeof(linebreak));
+	}
+
+	// a dialogue's text with its typing sound and line-break mark
+	protected T Dialogue<T>(string name) where T : Component
+	{
+		T t = S<T>(name, Text, Box, Audio);
+		typeof(T).GetField("se")?.SetValue(t, Se());
+		typeof(T).GetField("linebreak")?.SetValue(t, Linebreak());
+		return t;
+	}
+
+	// sets a script's GameObject fields from these objects, by field name
+	protected T Link<T>(T c, System.Collections.Generic.IDictionary<string, GameObject> objects) where T : Component
+	{
+		foreach (System.Reflection.FieldInfo f in c.GetType().GetFields())
+			if (f.FieldType == typeof(GameObject) && objects.TryGetValue(f.Name, out GameObject g)) f.SetValue(c, g);
+		return c;
 	}
 
 	// a click once the collider has followed the Manager (the scripts switch colliders in Update)

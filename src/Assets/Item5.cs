@@ -70,8 +70,8 @@ public class Item5: MonoBehaviour {
 		item_image.SendMessage("open");
 		item_canvas.SendMessage("open");
 
-		if(GameObject.Find("Manager").GetComponent<Manager>().item1 == "anpan" || GameObject.Find("Manager").GetComponent<Manager>().item1 == "sandwitch"
-			|| GameObject.Find("Manager").GetComponent<Manager>().item1 == "hotdog" || GameObject.Find("Manager").GetComponent<Manager>().item1 == "crowassan" || GameObject.Find("Manager").GetComponent<Manager>().item1 == "chococorone"){
+		if(GameObject.Find("Manager").GetComponent<Manager>().item5 == "anpan" || GameObject.Find("Manager").GetComponent<Manager>().item5 == "sandwitch"
+			|| GameObject.Find("Manager").GetComponent<Manager>().item5 == "hotdog" || GameObject.Find("Manager").GetComponent<Manager>().item5 == "crowassan" || GameObject.Find("Manager").GetComponent<Manager>().item5 == "chococorone"){
 			if(GameObject.Find("Manager").GetComponent<Manager>().story==4){
 				item_window.GetComponent<BoxCollider2D>().enabled=true;
 				linebreak.GetComponent<SpriteRenderer>().enabled=true;

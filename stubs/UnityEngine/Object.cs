@@ -30,6 +30,11 @@ namespace UnityEngine
 			return Host.objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components)
 				.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
 		}
+		public static MonoBehaviour[] FindObjectsOfType()
+		{
+			return Host.objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<MonoBehaviour>()
+				.Where(c => !c.destroyed).ToArray();
+		}
 		public static void DontDestroyOnLoad(Object o)
 		{
 			GameObject go = o as GameObject ?? (o as Component)?.gameObject;

@@ -101,7 +101,8 @@ namespace UnityEngine
 				Pending p = invokes.Where(i => i.due <= now + 1e-6).OrderBy(i => i.due).ThenBy(i => i.order).FirstOrDefault();
 				if (p == null) return;
 				invokes.Remove(p);
-				if (p.target.destroyed || !p.target.gameObject.activeInHierarchy) continue;
+				// as in the engine, an Invoke still fires while its object is inactive
+				if (p.target.destroyed) continue;
 				MethodInfo mi = FindMethod(p.target.GetType(), p.method);
 				if (mi == null) { Debug.LogError("Trying to Invoke method: " + p.target.GetType().Name + "." + p.method + " couldn't be called."); continue; }
 				Call(p.target, mi, mi.GetParameters().Length == 0 ? null : new object[mi.GetParameters().Length]);
@@ -149,7 +150,15 @@ namespace UnityEngine
 			if (mi != null && mi.GetParameters().Length == 0) Call(m, mi, null);
 		}
 
-		internal static MethodInfo FindMethod(Type t, string name)
+		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+
+		internal static MethodInfo FindMethod(Type type, string name)
+		{
+			if (!methods.TryGetValue((type, name), out MethodInfo found)) methods[(type, name)] = found = Lookup(type, name);
+			return found;
+		}
+
+		static MethodInfo Lookup(Type t, string name)
 		{
 			for (; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
 			{

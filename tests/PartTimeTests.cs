@@ -144,3 +144,66 @@ public class PartTimeTests : World
 		Assert.True(M.clickable);
 	}
 }
+
+// J28: the port poster and the tutorial's last question
+public class PosterTests : World
+{
+	public PosterTests() { Fades(); }
+
+	[Theory]
+	[InlineData("yes", "part-time")]
+	[InlineData("tutorial", "part-time_tutorial")]
+	[InlineData("no", "")]
+	public void ThePosterOffersTheJob(string answer, string level)
+	{
+		M.killhim = "poster"; M.clickable = true;
+		poster_text text = Dialogue<poster_text>("poster_text");
+		GameObject[] buttons = new GameObject[3];
+		string[] answers = { "yes", "no", "tutorial" };
+		for (int i = 0; i < 3; i++) { buttons[i] = O(answers[i], Box, Sprite, typeof(poster_yesno)); buttons[i].GetComponent<poster_yesno>().yes_no = answers[i]; }
+		foreach (GameObject b in buttons)
+		{
+			poster_yesno y = b.GetComponent<poster_yesno>();
+			y.yes = buttons[0]; y.no = buttons[1]; y.tutorial = buttons[2]; y.poster_text = text.gameObject;
+			Wire(y);
+		}
+		text.yes = buttons[0]; text.no = buttons[1]; text.tutorial = buttons[2];
+		Wire(text);
+		poster p = Trigger<poster>("poster", x => x.poster_text = text.gameObject);
+		Go();
+		Assert.True(Tap(p));
+		Host.Wait(1f);
+		Assert.Equal("求人の\nはりがみだ。", TextOf(text));
+		Host.Click(text.gameObject);
+		Host.Wait(1f);
+		Assert.Equal("アルバイトを\nする？", TextOf(text));
+		Host.Click(text.gameObject);
+		Host.Wait(0.2f);
+		Assert.True(Host.Click(buttons[System.Array.IndexOf(answers, answer)]));
+		Host.Wait(1.25f);
+		Assert.Equal(level, Level);
+		if (answer == "no") Assert.Equal(("poster", true, true), (M.killhim, M.clickable, M.menu));
+	}
+
+	[Theory]
+	[InlineData("yes", "part-time")]
+	[InlineData("no", "town-day")]
+	public void TheTutorialEndsWithItsQuestion(string answer, string level)
+	{
+		part_time_tutorial tutorial = S<part_time_tutorial>("tutorial");
+		tutorial_yesno button = S<tutorial_yesno>(answer, Box);
+		button.yes_no = answer; button.tutorial = tutorial.gameObject;
+		Wire(button);
+		part_time pt = S<part_time>("part-time");
+		pt.count_menu = O("count_menu", Text); pt.count_dish = O("count_dish", Text);
+		tutorial.part_time = pt.gameObject;
+		Wire(pt);
+		Wire(tutorial);
+		Go();
+		button.SendMessage("open");
+		Assert.True(Host.Click(button.gameObject));
+		Host.Wait(1.25f);
+		Assert.Equal(level, Level);
+		if (answer == "no") Assert.Equal("restrant", M.killhim);
+	}
+}

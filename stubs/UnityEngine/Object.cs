@@ -97,6 +97,7 @@ namespace UnityEngine
 		{
 			return components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
 		}
+		public MonoBehaviour[] GetComponents() { return components.OfType<MonoBehaviour>().Where(c => !c.destroyed).ToArray(); }
 
 		public void SetActive(bool value)
 		{

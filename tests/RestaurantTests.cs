@@ -121,7 +121,7 @@ public class RestaurantTests : World
 		left.table = right.table = 1;
 		left.g_text = right.gameObject; right.g_text = left.gameObject;
 		left.waiter_window = right.waiter_window = window;
-		table1 table = Trigger<table1>("table1", t => { t.Window1text = left.gameObject; t.Window2text = right.gameObject; t.waiter_window = window; t.gameObject.AddComponent<Animator>(); t.gameObject.AddComponent<SpriteRenderer>(); });
+		table1 table = Trigger<table1>("table1", t => { t.Window1text = left.gameObject; t.Window2text = right.gameObject; t.waiter_window = window; });
 		Wire(left); Wire(right);
 		Go();
 		Host.Click(dish.gameObject);

@@ -119,7 +119,7 @@ public class ShopTests : World
 		bakery_guest_text text = Dialogue<bakery_guest_text>("guest_text");
 		text.student = Se();
 		bakery_chip chip = S<bakery_chip>("bakery_chip", Sprite, Anim);
-		to_guest guest = Trigger<to_guest>("to_guest", g => { g.guest_text = text.gameObject; g.bakery_chip = chip.gameObject; g.gameObject.AddComponent<Animator>(); });
+		to_guest guest = Trigger<to_guest>("to_guest", g => { g.guest_text = text.gameObject; g.bakery_chip = chip.gameObject; });
 		Wire(text);
 		Go();
 		Assert.Same(text.student, text.se);
@@ -166,7 +166,7 @@ public class ShopTests : World
 		y.yes_no = "yes"; y.text = girl.gameObject;
 		girl.menu_canvas = menuCanvas; girl.window2 = yesno;
 		Wire(y); Wire(menu); Wire(girl);
-		shop = Trigger<flowershop>("flowershop", f => { f.girl_text = girl.gameObject; f.gameObject.AddComponent<Animator>(); });
+		shop = Trigger<flowershop>("flowershop", f => { f.girl_text = girl.gameObject; });
 		Go();
 	}
 

@@ -47,11 +47,11 @@ public abstract class World : IDisposable
 
 	protected T W<T>(string name, params Type[] components) where T : Component { return Wire(S<T>(name, components)); }
 
-	// a map target: its two colliders (pc_col / android_col) and the scene's objects behind its fields
+	// a map target: a sprite with its animator, its two colliders (pc_col / android_col) and the scene's objects behind its fields
 	protected Component Trigger(Type type, string name, Action<Component> set = null)
 	{
 		Type col = type.GetField("pc_col").FieldType;
-		GameObject g = O(name, col, type);
+		GameObject g = O(name, col, Sprite, Anim, type);
 		Component t = g.GetComponent(type);
 		type.GetField("pc_col").SetValue(t, g.GetComponent(col));
 		type.GetField("android_col").SetValue(t, g.AddComponent(col));
@@ -99,6 +99,27 @@ public abstract class World : IDisposable
 		typeof(T).GetField("se")?.SetValue(t, Se());
 		typeof(T).GetField("linebreak")?.SetValue(t, Linebreak());
 		return t;
+	}
+
+	// clicks through a dialogue, a line at a time, until the condition holds (or the clicks run out)
+	protected static void Through(Component text, System.Func<bool> until, int clicks = 12)
+	{
+		for (int i = 0; i < clicks && !until(); i++)
+		{
+			Host.Wait(1f);
+			if (!until()) Host.Click(text.gameObject);
+		}
+		Host.Wait(0.5f);
+	}
+
+	// a seed under which the next Random.Range(min, max) gives this value
+	protected static void Seed(int min, int max, int value)
+	{
+		for (int s = 0; ; s++)
+		{
+			UnityEngine.Random.InitState(s);
+			if (UnityEngine.Random.Range(min, max) == value) { UnityEngine.Random.InitState(s); return; }
+		}
 	}
 
 	// sets a script's GameObject fields from these objects, by field name

@@ -96,7 +96,7 @@ public class taxi_text : MonoBehaviour {
 		else if(GameObject.Find ("Manager").GetComponent<Manager>().story >= 5 && 
 				GameObject.Find ("Manager").GetComponent<Manager> ().ghost != string.Empty &&
 				GameObject.Find ("Manager").GetComponent<Manager> ().ghost != "taxi"){
-			switch(Random.Range(1,5)){
+			switch(Random.Range(1,6)){
 			case 1:
 				pattern = 1;
 				break;

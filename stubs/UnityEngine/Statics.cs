@@ -32,6 +32,7 @@ namespace UnityEngine
 	public static class Random
 	{
 		internal static System.Random rng = new System.Random();
+		public static void InitState(int seed) { rng = new System.Random(seed); }
 		// エンジンと同じく max は含まない
 		public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
 		public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }

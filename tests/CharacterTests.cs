@@ -1,0 +1,181 @@
+using UnityEngine;
+using Xunit;
+
+// J32-J36: the boy, the station guard, the taxi driver, the homeless man, the woman at the port
+public class CharacterTests : World
+{
+	GameObject give;
+
+	public CharacterTests()
+	{
+		Fades();
+		M.speed = 1; M.clickable = true;
+		M.item1 = "anpan"; M.anpan = 1; M.item_int = 1; M.item = "anpan";
+		give = O("わたす", Box, typeof(give));
+	}
+
+	void Give()
+	{
+		Wire(give.GetComponent<give>());
+		give.SendMessage("open");
+		Assert.True(Host.Click(give));
+	}
+
+	[Fact]
+	public void TheBoyTalksEatsAndAtFiveTheGhostComesOut()
+	{
+		M.story = 3; M.killhim = "room"; M.boy_stomach = 4;
+		boy_text text = Dialogue<boy_text>("boy_text");
+		ghost_town_text ghost = Dialogue<ghost_town_text>("ghost_text");
+		ghost.boy_text = text.gameObject;
+		text.ghost_text = ghost.gameObject;
+		Wire(ghost); Wire(text);
+		to_boy boy = Trigger<to_boy>("to_boy", b => b.boy_text = text.gameObject);
+		Go();
+		Assert.True(Tap(boy));
+		Host.Wait(2.5f);
+		Assert.Equal("ん？", TextOf(text));
+		Through(text, () => M.clickable);
+		Assert.Equal("boy", M.killhim);
+		Give();
+		Host.Wait(1f);
+		Assert.Equal("くれるの？", TextOf(text));
+		Through(text, () => M.boy_stomach == 5);
+		Assert.Equal(0, M.anpan);
+		Host.Wait(3.5f);
+		Assert.Equal("うえ・・っ", TextOf(ghost));
+		Through(ghost, () => M.ghost == "boy");
+		Assert.Equal("boy", M.ghost);
+	}
+
+	[Fact]
+	public void TheGuardWelcomesByDay()
+	{
+		M.killhim = "check";
+		check_text text = Dialogue<check_text>("check_text");
+		Wire(text);
+		check guard = Trigger<check>("check", c => { c.check_text = text.gameObject; });
+		Go();
+		Assert.True(Tap(guard));
+		Host.Wait(1f);
+		Assert.Equal("ようこそ！\nハーバーサイド\nへ！", TextOf(text));
+		Through(text, () => M.clickable);
+		Assert.Equal("check", M.killhim);
+	}
+
+	[Theory]
+	[InlineData(2, "ん～‥\nなんですか、\nこんな時間に")]
+	[InlineData(5, "")]
+	public void AtNightTheGuardAnswersTheKnockOrNot(int roll, string said)
+	{
+		M.killhim = "check"; M.time = "night";
+		check_text_n text = Dialogue<check_text_n>("check_text");
+		Wire(text);
+		check_night guard = S<check_night>("check", Box);
+		guard.pc_col = guard.GetComponent<BoxCollider2D>(); guard.android_col = (BoxCollider2D)guard.gameObject.AddComponent(typeof(BoxCollider2D));
+		guard.check_text = text.gameObject;
+		Wire(guard);
+		Go();
+		Host.Frame();
+		Seed(1, 6, roll);
+		Assert.True(Host.Click(guard.gameObject));
+		Host.Wait(2.5f);
+		Assert.Equal(said, TextOf(text));
+		if (said == "") Assert.True(M.clickable);
+	}
+
+	[Fact]
+	public void TheTaxiDriverGrowsFondAndHisQuestionLeadsToTheBadEnd()
+	{
+		M.killhim = "taxi"; M.story = 5; M.ghost = "boy";
+		taxi_text text = Dialogue<taxi_text>("taxi_text");
+		GameObject yesno = O("window2");
+		window_yesno yes = S<window_yesno>("yes", Box);
+		yes.transform.parent = yesno.transform;
+		yes.yes_no = "yes"; yes.text = text.gameObject;
+		text.window2 = yesno; text.MENU = O("MENU");
+		Wire(text); Wire(yes);
+		taxi cab = Trigger<taxi>("taxi", t => t.taxi_text = text.gameObject);
+		Go();
+		// the first talk, before he knows you
+		Assert.True(Tap(cab));
+		Host.Wait(1f);
+		Assert.Equal("・・今休けい中\nなんですよ、\nお客さん。", TextOf(text));
+		Through(text, () => M.clickable);
+		Assert.Equal(1, M.taxi_likable);
+		// later, with the ghost in someone: one roll in five asks the question
+		Seed(1, 6, 5);
+		Assert.True(Tap(cab));
+		Host.Wait(1f);
+		Assert.Equal("ん？\nもうかたづいた\nか？", TextOf(text));
+		Host.Click(text.gameObject);
+		Host.Wait(0.2f);
+		Assert.True(Host.Click(yes.gameObject));
+		Host.Wait(1f);
+		Assert.Equal("そうか\nじゃあ本部に\nもどるぞ。", TextOf(text));
+		Host.Click(text.gameObject);
+		Host.Frame();
+		Assert.Null(GameObject.Find("MENU"));
+		Host.Wait(5f);
+		Assert.Equal("event_badend", Level);
+	}
+
+	[Fact]
+	public void TheHomelessManFedWhilePossessedClearsTheGhostsFirstWish()
+	{
+		M.killhim = "manhole"; M.story = 7; M.ghost = "manhole"; M.homeless_stomach = 9;
+		homeless_text text = Dialogue<homeless_text>("homeless_text");
+		homeless man = Trigger<homeless>("homeless", h => { h.homeless_text = text.gameObject; });
+		text.homeless = man.gameObject;
+		Wire(text);
+		manhole hole = Trigger<manhole>("manhole", h => h.homeless_ = man.gameObject);
+		Go();
+		Assert.True(Tap(hole));
+		Host.Wait(2f);
+		Assert.True(man.appear_);
+		Assert.Equal("いやぁ\nだいぶんよく\nなりましたよ！", TextOf(text));
+		Through(text, () => M.clickable);
+		Give();
+		Through(text, () => M.homeless_stomach == 10);
+		Assert.Equal(0, M.anpan);
+		Through(text, () => Level != "", 20);
+		Assert.Equal(("event3_ghost_second_wish", ""), (Level, M.ghost));
+	}
+
+	[Fact]
+	public void TheWomanAcceptsABouquetOnceSheIsWon()
+	{
+		// (at speed 1 her two empty lines would never finish typing: the first frame already passes the 0.01 s interval)
+		M.killhim = "woman"; M.story = 8; M.flag_bool1 = true; M.flag_int1 = 6; M.speed = 5;
+		M.item1 = "rose_bouquet_red"; M.rose_bouquet_red = 1; M.item = "rose_bouquet_red";
+		woman_text text = Dialogue<woman_text>("woman_text");
+		text.woman = Trigger<woman>("woman", w => w.woman_text = text.gameObject).gameObject;
+		bouquet b = S<bouquet>("bouquet", Sprite, Anim);
+		text.bouquet = b.gameObject;
+		Wire(text);
+		Go();
+		Give();
+		Host.Wait(1f);
+		Assert.Equal("花束・・", TextOf(text));
+		Through(text, () => b.GetComponent<Animator>().state == "throw", 20);
+		Assert.Equal(("throw", "give_null"), (text.motion, M.killhim));
+	}
+
+	[Fact]
+	public void ThePortGhostSpotsTheWomanOnce()
+	{
+		M.story = 8; M.flag_bool1 = true; M.flag_int1 = 0; M.ghost = "";
+		ghost_port_text text = Dialogue<ghost_port_text>("ghost_text");
+		Port_day port = S<Port_day>("Port_day");
+		port.ghost_text = text.gameObject; text.Port_day = port.gameObject;
+		Wire(text); Wire(port);
+		Go();
+		Host.Wait(1.2f);
+		Assert.False(M.clickable);
+		Host.Wait(4f);
+		Assert.Equal("お～っすげぇ\n美人じゃん！", TextOf(text));
+		Through(text, () => M.flag_int1 == 1);
+		Host.Wait(1.2f);
+		Assert.Equal((1, true), (M.flag_int1, M.clickable));
+	}
+}

@@ -24,7 +24,11 @@ public class PartTimeTests : World
 		return g;
 	}
 
-	void Shift()
+	part_time_tutorial tutorial;
+	tutorial_text boss;
+	GameObject tutorialYes;
+
+	void Shift(bool withTutorial = false)
 	{
 		pt = S<part_time>("part-time");
 		GameObject p = pt.gameObject;
@@ -41,6 +45,7 @@ public class PartTimeTests : World
 		reaction1a = Child(reaction, "reaction_1a", Sprite, Anim, typeof(part_time_reaction)).GetComponent<part_time_reaction>();
 		reaction1b = Child(reaction, "reaction_1b", Sprite, Anim, typeof(part_time_reaction)).GetComponent<part_time_reaction>();
 		reaction1a.table = "1a"; reaction1b.table = "1b";
+		reaction1a.part_time = reaction1b.part_time = pt.gameObject;
 		result = S<part_time_result>("Result", Text, Box);
 		result.part_time = p;
 		part_time_time time = S<part_time_time>("time");
@@ -62,6 +67,21 @@ public class PartTimeTests : World
 			c.GetType().GetField("part_time").SetValue(c, p);
 			c.GetType().GetField("killhim_Kitchen").SetValue(c, kitchenKillhim.gameObject);
 			c.GetType().GetField("killhim_Hall").SetValue(c, hallKillhim.gameObject);
+		}
+		if (withTutorial)
+		{
+			tutorial = S<part_time_tutorial>("tutorial");
+			boss = Dialogue<tutorial_text>("waiter_text");
+			tutorialYes = O("yes", Box, typeof(tutorial_yesno));
+			tutorial_yesno yes = tutorialYes.GetComponent<tutorial_yesno>();
+			yes.yes_no = "yes"; yes.tutorial = tutorial.gameObject; yes.text = boss.gameObject;
+			boss.tutorial = tutorial.gameObject; boss.yes = tutorialYes;
+			Link(tutorial, new System.Collections.Generic.Dictionary<string, GameObject> { ["part_time"] = p, ["waiter_text"] = boss.gameObject, ["Hall"] = hall, ["Kitchen"] = kitchen,
+				["kitchen_dish"] = kitchenDish, ["reaction"] = reaction, ["killhim_Kitchen"] = kitchenKillhim.gameObject, ["killhim_Hall"] = hallKillhim.gameObject,
+				["toHall"] = toHall, ["toKitchen"] = toKitchen, ["sink"] = sink, ["count_menu"] = pt.count_menu, ["count_dish"] = pt.count_dish });
+			foreach (MonoBehaviour m in new MonoBehaviour[] { kitchenKillhim, hallKillhim, toHall.GetComponent<to_Hall>(), toKitchen.GetComponent<to_Kitchen>(), reaction1a, reaction1b })
+				m.GetType().GetField("tutorial").SetValue(m, tutorial.gameObject);
+			Wire(tutorial); Wire(boss); Wire(yes);
 		}
 		foreach (MonoBehaviour m in new MonoBehaviour[] { pt, kitchenKillhim, hallKillhim, kitchenDish.GetComponent<kitchen_dish>(), sink.GetComponent<sink>(), toHall.GetComponent<to_Hall>(), toKitchen.GetComponent<to_Kitchen>(), table1a })
 			Wire(m);
@@ -129,11 +149,42 @@ public class PartTimeTests : World
 	}
 
 	[Fact]
+	public void TheTutorialsStepsRunToItsQuestion()
+	{
+		Shift(true);
+		Host.Wait(1.7f);
+		// the guest who orders sits at 1a (order_Random's roll)
+		Seed(1, 9, 1);
+		// what the boss asks for at each step, once he has finished talking
+		var asked = new System.Collections.Generic.Dictionary<int, GameObject> {
+			[1] = toHall, [2] = table1a.gameObject, [3] = toKitchen, [4] = kitchenDish, [5] = toHall,
+			[6] = table1a.gameObject, [9] = toHall, [10] = table1a.gameObject, [11] = toKitchen, [12] = sink };
+		int[] seen = new int[15];
+		for (int i = 0; i < 300 && !tutorialYes.GetComponent<BoxCollider2D>().enabled; i++)
+		{
+			Host.Wait(0.3f);
+			seen[tutorial.turn] = 1;
+			if (Host.Click(boss.gameObject)) continue;
+			if (M.clickable && asked.TryGetValue(tutorial.turn, out GameObject target)) Tap(target);
+		}
+		Assert.Equal("じゃ、\n本番にいくか？", TextOf(boss));
+		Assert.Equal(13, tutorial.turn);
+		Assert.Equal(new[] { 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0 }, seen);
+		Assert.Equal((1, 1), (pt.menu_count, pt.dish_count));
+		Assert.True(Host.Click(tutorialYes));
+		Host.Wait(1.25f);
+		Assert.Equal("part-time", Level);
+	}
+
+	[Fact]
 	public void AReactionAtTheSeatShowsItsBubbleAndClearsIt()
 	{
 		Shift();
 		M.killhim = "1b";
 		hall.SetActive(true);
+		pt.table1b_menu = "coffee";
+		hallKillhim.reaction.BroadcastMessage("call");
+		Assert.Equal(("", "call"), (reaction1a.mode, reaction1b.mode));
 		hallKillhim.reaction.BroadcastMessage("miss");
 		Assert.Equal(("", "miss"), (reaction1a.mode, reaction1b.mode));
 		Assert.True(reaction1b.GetComponent<SpriteRenderer>().enabled);

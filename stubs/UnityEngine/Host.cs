@@ -16,15 +16,12 @@ namespace UnityEngine
 		internal static readonly List<Object> destroyQueue = new List<Object>();
 		internal static readonly List<Pending> invokes = new List<Pending>();
 		internal static readonly List<string> levels = new List<string>();
-		internal static readonly List<string> errors = new List<string>();
 		internal static bool pressed;
 		static long order;
 		static double now;
 
 		/// <summary>The levels loaded (LoadLevel and LoadLevelAdditive), in order.</summary>
 		public static IReadOnlyList<string> Levels { get { return levels; } }
-		/// <summary>Error lines logged: messages without receiver, exceptions thrown by scripts.</summary>
-		public static IReadOnlyList<string> Errors { get { return errors; } }
 		/// <summary>Throw script exceptions at once instead of logging them as the engine does.</summary>
 		public static bool Throw { get; set; }
 
@@ -47,7 +44,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			foreach (GameObject g in objects) { g.destroyed = true; foreach (Component c in g.components) c.destroyed = true; }
-			objects.Clear(); destroyQueue.Clear(); invokes.Clear(); levels.Clear(); errors.Clear();
+			objects.Clear(); destroyQueue.Clear(); invokes.Clear(); levels.Clear();
 			pressed = false; now = 0; loading = null; Time.time = 0f; Time.deltaTime = 0f;
 			Screen.Reset(); Application.Reset(); AudioListener.volume = 1f;
 		}

@@ -49,7 +49,6 @@ namespace UnityEngine
 		public Transform transform { get; }
 		public GameObject gameObject { get { return this; } }
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -182,9 +181,6 @@ namespace UnityEngine
 	{
 		internal bool awoken, started;
 		public void Invoke(string method, float time) { Host.Schedule(this, method, time); }
-		public void CancelInvoke() { Host.invokes.RemoveAll(i => i.target == this); }
-		public void CancelInvoke(string method) { Host.invokes.RemoveAll(i => i.target == this && i.method == method); }
-		public bool IsInvoking(string method) { return Host.invokes.Any(i => i.target == this && i.method == method); }
 	}
 
 	public class Transform : Component
@@ -208,9 +204,6 @@ namespace UnityEngine
 				parent_?.children.Add(this);
 			}
 		}
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int i) { return children[i]; }
-		public void SetParent(Transform p) { parent = p; }
 		public void Translate(Vector3 v) { localPosition = localPosition + v; }
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
 	}

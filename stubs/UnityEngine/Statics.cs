@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public enum CursorMode { Auto, ForceSoftware }
+	public enum CursorMode { Auto }
 
 	public static class Cursor
 	{
@@ -41,11 +41,7 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Console.WriteLine(message); }
-		public static void LogError(object message)
-		{
-			Host.errors.Add(message?.ToString());
-			Console.WriteLine("Error: " + message);
-		}
+		public static void LogError(object message) { Console.WriteLine("Error: " + message); }
 	}
 
 	public static class Screen
@@ -107,7 +103,6 @@ namespace UnityEngine
 
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
 		public static void DeleteKey(string key) { if (Values.Remove(key)) Write(); }
-		public static void DeleteAll() { Values.Clear(); Write(); }
 		public static void SetInt(string key, int value) { Values[key] = value.ToString(); Write(); }
 		public static void SetString(string key, string value) { Values[key] = value ?? ""; Write(); }
 		public static int GetInt(string key) { return GetInt(key, 0); }

@@ -1,5 +1,4 @@
 // A stand-in for the Unity engine: the built-in components the scripts use.
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -21,13 +20,12 @@ namespace UnityEngine
 
 	public class Animator : Behaviour
 	{
-		readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
 		// 最後に再生したステート
 		public string state { get; private set; } = "";
 		public void Play(string stateName) { state = stateName; }
 		public void Play(string stateName, int layer, float normalizedTime) { state = stateName; }
-		public void SetBool(string name, bool value) { bools[name] = value; }
-		public bool GetBool(string name) { return bools.TryGetValue(name, out bool v) && v; }
+		// parameters drive the engine's transitions, which the stand-in does not play
+		public void SetBool(string name, bool value) { }
 	}
 
 	public class AudioClip : Object { }
@@ -36,10 +34,10 @@ namespace UnityEngine
 	{
 		public AudioClip clip { get; set; }
 		public float volume { get; set; } = 1f;
-		public bool isPlaying { get; private set; }
+		// how many times it has played
 		public int plays { get; private set; }
-		public void Play() { isPlaying = true; plays++; }
-		public void Stop() { isPlaying = false; }
+		public void Play() { plays++; }
+		public void Stop() { }
 		public void PlayOneShot(AudioClip c) { plays++; }
 	}
 
@@ -71,7 +69,6 @@ namespace UnityEngine.UI
 	public class Text : Behaviour
 	{
 		public string text { get; set; } = "";
-		public Color color { get; set; } = Color.white;
 	}
 }
 

@@ -10,8 +10,8 @@ namespace UnityEngine
 
 	public static class Cursor
 	{
-		public static Texture2D texture { get; private set; }
-		public static void SetCursor(Texture2D t, Vector2 hotspot, CursorMode mode) { texture = t; }
+		// no pointer is drawn here
+		public static void SetCursor(Texture2D t, Vector2 hotspot, CursorMode mode) { }
 	}
 
 	public static class Input
@@ -35,7 +35,6 @@ namespace UnityEngine
 		public static void InitState(int seed) { rng = new System.Random(seed); }
 		// エンジンと同じく max は含まない
 		public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
-		public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
 	}
 
 	public static class Debug

@@ -1,5 +1,6 @@
 // The start: the host's part for the title screen. It makes the objects the title scene holds,
-// runs frames until the buttons take clicks, clicks "first" (new game) and lets 1.2 s pass.
+// runs frames until the buttons take clicks, clicks "first" (new game) and lets 1.2 s pass;
+// then it builds what the OP level holds and lets the opening pass into the room.
 using System;
 using UnityEngine;
 
@@ -36,6 +37,13 @@ static class Program
 		Host.Wait(1.2f);
 		Console.WriteLine("level loaded: " + Application.loadedLevelName);
 		Console.WriteLine("Manager.data: " + GameObject.Find("Manager").GetComponent<Manager>().data);
+
+		Fade("FadeIN", 0f, 1f, false);
+		Fade("FadeOUT", 1f, 0f, true);
+		new GameObject("OP").AddComponent<OP>();
+		Host.Wait(4.2f);
+		Console.WriteLine("level loaded: " + Application.loadedLevelName);
+		Console.WriteLine("Manager.killhim: " + GameObject.Find("Manager").GetComponent<Manager>().killhim);
 	}
 
 	static void Fade(string name, float from, float to, bool on)

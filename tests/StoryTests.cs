@@ -116,9 +116,10 @@ public class StoryTests : World
 	[Theory]
 	[InlineData(true)]
 	[InlineData(false)]
-	public void RestartingFromTheBeginningExistsOnlyInTheTrial(bool trial)
+	public void RestartingFromTheBeginningExistsOnlyInTheTrialAndBeginsANewGame(bool trial)
 	{
 		M.trial = trial; M.menu = M.clickable = true;
+		M.story = 5; M.money = 2300; M.item1 = "anpan"; M.anpan = 2; M.item_int = 1; M.data = "save1"; M.speed = 3;
 		O("MENU");
 		hajimekara_yes yes = S<hajimekara_yes>("yes", Box);
 		hajimekara icon = S<hajimekara>("hajimekara", Box);
@@ -137,5 +138,10 @@ public class StoryTests : World
 		Assert.Null(GameObject.Find("MENU"));
 		Host.Wait(1.85f);
 		Assert.Equal("OP", Level);
+		// the OP level begins a new game; the options and the trial stay
+		Fades(); S<OP>("OP"); Go();
+		Assert.Equal((1, 1000, "", 0, 0, "nodata"), (M.story, M.money, M.item1, M.anpan, M.item_int, M.data));
+		Assert.Equal(3, M.speed);
+		Assert.True(M.trial);
 	}
 }

@@ -47,6 +47,15 @@ public class TitleTests : World
 		// the Manager outlives the load, the title's objects do not
 		Assert.NotNull(GameObject.Find("Manager"));
 		Assert.Null(GameObject.Find("first"));
+		// the OP level: the opening, then the room, killhim at the telephone
+		Fades(); S<OP>("OP"); Go();
+		Host.Wait(4.1f);
+		Assert.Equal("OP", Level);
+		Host.Wait(0.15f);
+		Assert.Equal("room-day", Level);
+		Assert.Equal("opening", M.killhim);
+		Assert.Equal(1, M.story);
+		Assert.Equal(1000, M.money);
 	}
 
 	[Fact]

@@ -63,14 +63,16 @@ public class CharacterTests : World
 		Assert.Equal("check", M.killhim);
 	}
 
-	[Theory]
-	[InlineData(2, "ん～‥\nなんですか、\nこんな時間に")]
-	[InlineData(5, "")]
-	public void AtNightTheGuardAnswersTheKnockOrNot(int roll, string said)
+	// the guard's booth at night, the question's yes/no button under window2; a knock under this roll
+	check_text_n KnockAtNight(int roll, string answer)
 	{
 		M.killhim = "check"; M.time = "night";
 		check_text_n text = Dialogue<check_text_n>("check_text");
-		Wire(text);
+		text.window2 = O("window2");
+		window_yesno button = S<window_yesno>(answer, Box);
+		button.transform.parent = text.window2.transform;
+		button.yes_no = answer; button.text = text.gameObject;
+		Wire(text); Wire(button);
 		check_night guard = S<check_night>("check", Box);
 		guard.pc_col = guard.GetComponent<BoxCollider2D>(); guard.android_col = (BoxCollider2D)guard.gameObject.AddComponent(typeof(BoxCollider2D));
 		guard.check_text = text.gameObject;
@@ -80,8 +82,31 @@ public class CharacterTests : World
 		Seed(1, 6, roll);
 		Assert.True(Host.Click(guard.gameObject));
 		Host.Wait(2.5f);
+		return text;
+	}
+
+	[Theory]
+	[InlineData(2, "ん～‥\nなんですか、\nこんな時間に")]
+	[InlineData(5, "")]
+	public void AtNightTheGuardAnswersTheKnockOrNot(int roll, string said)
+	{
+		check_text_n text = KnockAtNight(roll, "yes");
 		Assert.Equal(said, TextOf(text));
 		if (said == "") Assert.True(M.clickable);
+	}
+
+	[Theory]
+	[InlineData("yes")]
+	[InlineData("no")]
+	public void AtNightTheGuardsQuestionEndsTheTalkWhateverTheAnswer(string answer)
+	{
+		check_text_n text = KnockAtNight(1, answer);
+		Through(text, () => text.type == "window2");
+		Assert.Equal("わたしの内しょく\n　を てつだって\nくれるんですか？", TextOf(text));
+		Host.Click(text.gameObject);
+		Assert.True(Host.Click(GameObject.Find(answer)));
+		Host.Frame();
+		Assert.Equal(("check", true, true), (M.killhim, M.clickable, M.menu));
 	}
 
 	[Fact]
@@ -146,7 +171,8 @@ public class CharacterTests : World
 	public void TheWomanAcceptsABouquetOnceSheIsWon()
 	{
 		// (at speed 1 her two empty lines would never finish typing: the first frame already passes the 0.01 s interval)
-		M.killhim = "woman"; M.story = 8; M.flag_bool1 = true; M.flag_int1 = 6; M.speed = 5;
+		// chapter 2 comes only after the trial (event 3 with trial off)
+		M.trial = false; M.killhim = "woman"; M.story = 8; M.flag_bool1 = true; M.flag_int1 = 6; M.speed = 5;
 		M.item1 = "rose_bouquet_red"; M.rose_bouquet_red = 1; M.item = "rose_bouquet_red";
 		woman_text text = Dialogue<woman_text>("woman_text");
 		text.woman = Trigger<woman>("woman", w => w.woman_text = text.gameObject).gameObject;
@@ -159,6 +185,11 @@ public class CharacterTests : World
 		Assert.Equal("花束・・", TextOf(text));
 		Through(text, () => b.GetComponent<Animator>().state == "throw", 20);
 		Assert.Equal(("throw", "give_null"), (text.motion, M.killhim));
+		// the bouquet has left the bag; after the throw the talk ends
+		Host.Frame();
+		Assert.Equal((0, "", 0), (M.rose_bouquet_red, M.item1, M.item_int));
+		Host.Wait(2f);
+		Assert.Equal(("woman", true), (M.killhim, M.clickable));
 	}
 
 	[Fact]

@@ -47,6 +47,7 @@ public class WalkTests : World
 	[InlineData(typeof(to_room), "room", "night", typeof(killhim_room), "killhim_room_to_room", "room-night", "room_to_room")]
 	[InlineData(typeof(to_station), "room", "day", typeof(killhim_room), "killhim_room_to_station", "station-day", "room_to_station")]
 	[InlineData(typeof(to_town_s), "station_left", "night", typeof(killhim_left_s), "killhim_left_to_town", "town-night", "right")]
+	[InlineData(typeof(to_town_s), "manhole", "day", typeof(killhim_manhole), "killhim_manhole_to_town", "town-day", "right")]
 	[InlineData(typeof(to_port), "room", "night", typeof(killhim_room), "killhim_room_to_port", "port-night", "room_to_port")]
 	[InlineData(typeof(to_town_p), "port_right", "day", typeof(killhim_right_p), "killhim_right_to_town", "town-day", "left")]
 	[InlineData(typeof(to_bakery), "room", "day", typeof(killhim_room), "killhim_room_to_bakery", "bakery", "bakery_entrance")]

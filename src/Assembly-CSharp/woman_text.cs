@@ -392,6 +392,9 @@ public bool watasu;
 
 		woman.SendMessage ("throw_");
 		bouquet.SendMessage ("throw_");
+		GameObject.Find ("わたす").SendMessage ("watasu");
+
+		Invoke ("close", 2);
 	}
 
 	void item_motion(){

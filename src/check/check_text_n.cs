@@ -303,8 +303,16 @@ public class check_text_n : MonoBehaviour
 			Invoke("watasanai", 0.15f);					//0.15秒遅らせてwatasanaiメソッドを実行
 			break;								//watasanaiを抜ける
 		case "window2":
-			window2.SendMessage("open");
+			window2.BroadcastMessage("open");
 			break;
 		}
+	}
+	
+	private void yes(){								//はいメソッド
+		close();								//話を終える
+	}
+	
+	private void no(){								//いいえメソッド
+		close();								//話を終える
 	}
 }

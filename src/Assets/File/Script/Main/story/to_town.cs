@@ -136,9 +136,9 @@ public class to_town_s : MonoBehaviour {
 			if(GameObject.Find( "Manager" ).GetComponent<Manager>().time == "night"){
 				//ホームレスを呼ぶ
 				GameObject.Find("homeless").SendMessage("disappear");
-				//歩く3.8秒 + ToTown
-				Invoke("ToTown",3.8f);
 			}
+			//歩く3.8秒 + ToTown
+			Invoke("ToTown",3.8f);
 		}
 	}
 

@@ -164,6 +164,20 @@ public class BagTests : World
 	}
 
 	[Fact]
+	public void EatingTheLastBreadOfAFullBagEmptiesSlotNineteen()
+	{
+		string[] more = { "sandwitch", "hotdog", "crowassan", "chococorone", "margaret_white", "margaret_pink", "rose_white", "tulip_red", "tulip_yellow",
+			"carnation_red", "carnation_pink", "lily", "marigold", "dahlia_pink", "dahlia_white", "rosemary", "anemone_blue" };
+		for (int i = 0; i < more.Length; i++) typeof(Manager).GetField("item" + (i + 3)).SetValue(M, more[i]);
+		M.item_int = 19; M.anpan = 1;
+		Build();
+		OpenItem(item1);
+		Host.Click(Obj("eat"));
+		Host.Wait(1.5f);
+		Assert.Equal((18, "rose_red", "anemone_blue", ""), (M.item_int, M.item1, M.item18, M.item19));
+	}
+
+	[Fact]
 	public void EatingAtTheManholeInStoryFiveWakesTheHomelessMan()
 	{
 		M.killhim = "manhole";

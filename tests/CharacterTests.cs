@@ -21,12 +21,12 @@ public class CharacterTests : World
 		Assert.True(Host.Click(give));
 	}
 
-	[Fact]
-	public void TheBoyTalksEatsAndAtFiveTheGhostComesOut()
+	// the boy at 4 breads with the ghost where it is: talked to, then given his 5th
+	boy_text FeedTheBoy(string ghostIn, string says, out ghost_town_text ghost)
 	{
-		M.story = 3; M.killhim = "room"; M.boy_stomach = 4;
+		M.story = 3; M.killhim = "room"; M.boy_stomach = 4; M.ghost = ghostIn;
 		boy_text text = Dialogue<boy_text>("boy_text");
-		ghost_town_text ghost = Dialogue<ghost_town_text>("ghost_text");
+		ghost = Dialogue<ghost_town_text>("ghost_text");
 		ghost.boy_text = text.gameObject;
 		text.ghost_text = ghost.gameObject;
 		Wire(ghost); Wire(text);
@@ -34,7 +34,7 @@ public class CharacterTests : World
 		Go();
 		Assert.True(Tap(boy));
 		Host.Wait(2.5f);
-		Assert.Equal("ん？", TextOf(text));
+		Assert.Equal(says, TextOf(text));
 		Through(text, () => M.clickable);
 		Assert.Equal("boy", M.killhim);
 		Give();
@@ -42,10 +42,26 @@ public class CharacterTests : World
 		Assert.Equal("くれるの？", TextOf(text));
 		Through(text, () => M.boy_stomach == 5);
 		Assert.Equal(0, M.anpan);
+		return text;
+	}
+
+	[Fact]
+	public void TheBoyWithTheGhostInHimEatsAndAtFiveTheGhostComesOut()
+	{
+		FeedTheBoy("boy", "ううー・・", out ghost_town_text ghost);
 		Host.Wait(3.5f);
 		Assert.Equal("うえ・・っ", TextOf(ghost));
 		Through(ghost, () => M.ghost == "boy");
 		Assert.Equal("boy", M.ghost);
+	}
+
+	[Fact]
+	public void TheBoysFifthBreadWithTheGhostElsewhereOnlyFillsHim()
+	{
+		FeedTheBoy("taxi", "ん？", out ghost_town_text ghost);
+		Host.Wait(3.5f);
+		Assert.Equal("", TextOf(ghost));
+		Assert.Equal(("taxi", "boy", true), (M.ghost, M.killhim, M.clickable));
 	}
 
 	[Fact]

@@ -202,6 +202,20 @@ public class ShopTests : World
 		Assert.Equal((0, 1, "rose_bouquet_red", 1, 2000), (M.rose_red, M.rose_bouquet_red, M.item1, M.item_int, M.money));
 	}
 
+	[Fact]
+	public void TheBouquetOfferedForTheOtherColourIsMade()
+	{
+		M.money = 5000; M.rose_white = 10; M.item1 = "rose_white"; M.item_int = 1;
+		FlowerShop();
+		Buy("x1");
+		Assert.Equal("花束に\nしますか？", TextOf(girl));
+		Host.Click(girl.gameObject);
+		Assert.True(Host.Click(yes));
+		Host.Frame();
+		Assert.Equal((0, 1, 1), (M.rose_white, M.rose_bouquet_white, M.rose_red));
+		Assert.Equal(("rose_red", "rose_bouquet_white", 2), (M.item1, M.item2, M.item_int));
+	}
+
 	[Theory]
 	[InlineData(1000, 0, "x5", "おかねがたりない")]
 	[InlineData(9000, 95, "x5", "これ以上もてない")]

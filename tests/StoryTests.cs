@@ -35,30 +35,57 @@ public class StoryTests : World
 		Assert.Equal(("room-night", 2, "tel", "on"), (Level, M.story, M.killhim, M.switch_));
 	}
 
+	event2_text text2;
+	event2_ghost ghost2;
+	tsubo_yes pot;
+
+	// event 2 played up to the ghost's "つぼを じゅんびしな" (the menu loaded for the bag)
+	void EventTwoUpToThePot()
+	{
+		M.story = 2; M.killhim = "bed"; M.time = "night";
+		text2 = Dialogue<event2_text>("ghost_text");
+		text2.gameObject.AddComponent<RectTransform>();
+		event2 ev = S<event2>("event2", Audio);
+		ghost2 = S<event2_ghost>("ghost", Poly, Sprite, Anim);
+		ghost2.ghost_text = text2.gameObject;
+		ev.ghost_text = text2.gameObject; ev.ghost = ghost2.gameObject;
+		text2.event2 = ev.gameObject;
+		O("MENU");
+		pot = S<tsubo_yes>("tsubo_yes", Box);
+		Wire(text2); Wire(ev); Wire(pot);
+		Go();
+		Assert.Equal(4, M.story);
+		Play(() => Loaded("menu"), text2.gameObject);
+		Assert.Equal(4, M.story);
+		Assert.True(M.clickable && M.menu);
+	}
+
+	static int Loads(string level) { return System.Linq.Enumerable.Count(Host.Levels, l => l == level); }
+
 	[Fact]
 	public void EventTwoTheGhostNeedsThePotAndEndsInStoryFive()
 	{
-		M.story = 2; M.killhim = "bed"; M.time = "night";
-		event2_text text = Dialogue<event2_text>("ghost_text");
-		text.gameObject.AddComponent<RectTransform>();
-		event2 ev = S<event2>("event2", Audio);
-		event2_ghost ghost = S<event2_ghost>("ghost", Poly, Sprite, Anim);
-		ghost.ghost_text = text.gameObject;
-		ev.ghost_text = text.gameObject; ev.ghost = ghost.gameObject;
-		text.event2 = ev.gameObject;
-		O("MENU");
-		tsubo_yes pot = S<tsubo_yes>("tsubo_yes", Box);
-		Wire(text); Wire(ev); Wire(pot);
-		Go();
-		Assert.Equal(4, M.story);
-		Play(() => Loaded("menu"), text.gameObject);
-		Assert.Equal(4, M.story);
-		Assert.True(M.clickable && M.menu);
-		// the pot, used from the bag as the ghost asked
+		EventTwoUpToThePot();
+		// the pot, used from the bag as the ghost asked; once the ghost has gone in, the hidden ghost takes no click
 		pot.SendMessage("on");
 		Assert.True(Host.Click(pot.gameObject));
-		Play(() => Level != "", text.gameObject);
+		Host.Wait(2f);
+		Play(() => Level != "", text2.gameObject, ghost2.gameObject);
 		Assert.Equal(("room-night", 5, "entrance", "off", "left"), (Level, M.story, M.killhim, M.switch_, M.ghost_posi));
+		Assert.Equal(1, Loads("menu"));
+	}
+
+	[Fact]
+	public void EventTwoTheGhostClickedInsteadOfThePotAsksForItAgain()
+	{
+		EventTwoUpToThePot();
+		Assert.True(Tap(ghost2));
+		Host.Wait(1f);
+		Assert.Equal("つぼを\nじゅんびしな。", TextOf(text2));
+		Assert.True(Host.Click(text2.gameObject));
+		Host.Wait(0.5f);
+		Assert.True(M.clickable && M.menu);
+		Assert.Equal(1, Loads("menu"));
 	}
 
 	void EventThree()

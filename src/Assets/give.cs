@@ -581,9 +581,8 @@ public class give : MonoBehaviour {
 			GameObject.Find("Manager").GetComponent<Manager>().item18 = GameObject.Find("Manager").GetComponent<Manager>().item19;
 		}
 
-		if(GameObject.Find ("Manager").GetComponent<Manager>().item == GameObject.Find("Manager").GetComponent<Manager>().item19){
-			GameObject.Find("Manager").GetComponent<Manager>().item19 = string.Empty;
-		}
+		//詰めたあと最後の枠は空く
+		GameObject.Find("Manager").GetComponent<Manager>().item19 = string.Empty;
 	}
 
 	void OnMouseEnter(){

@@ -113,6 +113,7 @@ public class event2 : MonoBehaviour {
 		ghost_motion.GetComponent<Animator>().enabled = false;
 		ghost_text.SendMessage("open");
 		GameObject.Find("Manager").GetComponent<Manager>().menu = false;
+		GameObject.Find("Manager").GetComponent<Manager>().clickable = false;
 		if(GameObject.Find("Manager").GetComponent<Manager>().mode != "android"){
 			GameObject.Find("MENU").SetActive(false);
 		} else{

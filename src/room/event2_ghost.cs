@@ -17,7 +17,7 @@ public class event2_ghost : MonoBehaviour {
 		GetComponent<PolygonCollider2D>().enabled = false;
 		GameObject.Find("Manager").GetComponent<Manager>().menu = false;
 		GameObject.Find("Manager").GetComponent<Manager>().clickable = false;
-		ghost_text.GetComponent<event2_text>().turn = 25;
+		ghost_text.GetComponent<event2_text>().turn = 100;
 		ghost_text.SendMessage("open");
 		Cursor.SetCursor(null, Vector2.zero, CursorMode.Auto);
 	}

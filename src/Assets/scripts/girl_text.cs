@@ -237,7 +237,7 @@ public class girl_text : MonoBehaviour
 					GameObject.Find ("Manager").GetComponent<Manager> ().margaret_bouquet_whitepink++;
 				}
 				
-			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().item == "margaret_white" && GameObject.Find ("Manager").GetComponent<Manager> ().margaret_white >= 10) {
+			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().margaret_white >= 10) {
 				GameObject.Find ("Manager").GetComponent<Manager> ().margaret_white -= 10;
 				if (GameObject.Find ("Manager").GetComponent<Manager> ().margaret_white == 0) {
 					GameObject.Find ("Manager").GetComponent<Manager> ().item = "margaret_white";
@@ -251,7 +251,7 @@ public class girl_text : MonoBehaviour
 					GameObject.Find ("Manager").GetComponent<Manager> ().margaret_bouquet_white++;
 				}
 				
-			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().item == "margaret_pink" && GameObject.Find ("Manager").GetComponent<Manager> ().margaret_pink >= 10) {
+			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().margaret_pink >= 10) {
 				GameObject.Find ("Manager").GetComponent<Manager> ().margaret_pink -= 10;
 				if (GameObject.Find ("Manager").GetComponent<Manager> ().margaret_pink == 0) {
 					GameObject.Find ("Manager").GetComponent<Manager> ().item = "margaret_pink";
@@ -291,7 +291,7 @@ public class girl_text : MonoBehaviour
 					GameObject.Find ("Manager").GetComponent<Manager> ().tulip_bouquet_redyellow++;
 				}
 				
-			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().item == "tulip_red" && GameObject.Find ("Manager").GetComponent<Manager> ().tulip_red >= 10) {
+			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().tulip_red >= 10) {
 				GameObject.Find ("Manager").GetComponent<Manager> ().tulip_red -= 10;
 				if (GameObject.Find ("Manager").GetComponent<Manager> ().tulip_red == 0) {
 					GameObject.Find ("Manager").GetComponent<Manager> ().item = "tulip_red";
@@ -305,7 +305,7 @@ public class girl_text : MonoBehaviour
 					GameObject.Find ("Manager").GetComponent<Manager> ().tulip_bouquet_red++;
 				}
 				
-			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().item == "tulip_yellow" && GameObject.Find ("Manager").GetComponent<Manager> ().tulip_yellow >= 10) {
+			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().tulip_yellow >= 10) {
 				GameObject.Find ("Manager").GetComponent<Manager> ().tulip_yellow -= 10;
 				if (GameObject.Find ("Manager").GetComponent<Manager> ().tulip_yellow == 0) {
 					GameObject.Find ("Manager").GetComponent<Manager> ().item = "tulip_yellow";
@@ -345,7 +345,7 @@ public class girl_text : MonoBehaviour
 					GameObject.Find ("Manager").GetComponent<Manager> ().rose_bouquet_redwhite++;
 				}
 				
-			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().item == "rose_red" && GameObject.Find ("Manager").GetComponent<Manager> ().rose_red >= 10) {
+			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().rose_red >= 10) {
 				GameObject.Find ("Manager").GetComponent<Manager> ().rose_red -= 10;
 				if (GameObject.Find ("Manager").GetComponent<Manager> ().rose_red == 0) {
 					GameObject.Find ("Manager").GetComponent<Manager> ().item = "rose_red";
@@ -359,7 +359,7 @@ public class girl_text : MonoBehaviour
 					GameObject.Find ("Manager").GetComponent<Manager> ().rose_bouquet_red++;
 				}
 				
-			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().item == "rose_white" && GameObject.Find ("Manager").GetComponent<Manager> ().rose_white >= 10) {
+			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().rose_white >= 10) {
 				GameObject.Find ("Manager").GetComponent<Manager> ().rose_white -= 10;
 				if (GameObject.Find ("Manager").GetComponent<Manager> ().rose_white == 0) {
 					GameObject.Find ("Manager").GetComponent<Manager> ().item = "rose_white";
@@ -399,7 +399,7 @@ public class girl_text : MonoBehaviour
 					GameObject.Find ("Manager").GetComponent<Manager> ().carnation_bouquet_redpink++;
 				}
 				
-			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().item == "carnation_red" && GameObject.Find ("Manager").GetComponent<Manager> ().carnation_red >= 10) {
+			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().carnation_red >= 10) {
 				GameObject.Find ("Manager").GetComponent<Manager> ().carnation_red -= 10;
 				if (GameObject.Find ("Manager").GetComponent<Manager> ().carnation_red == 0) {
 					GameObject.Find ("Manager").GetComponent<Manager> ().item = "carnation_red";
@@ -413,7 +413,7 @@ public class girl_text : MonoBehaviour
 					GameObject.Find ("Manager").GetComponent<Manager> ().carnation_bouquet_red++;
 				}
 				
-			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().item == "carnation_pink" && GameObject.Find ("Manager").GetComponent<Manager> ().carnation_pink >= 10) {
+			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().carnation_pink >= 10) {
 				GameObject.Find ("Manager").GetComponent<Manager> ().carnation_pink -= 10;
 				if (GameObject.Find ("Manager").GetComponent<Manager> ().carnation_pink == 0) {
 					GameObject.Find ("Manager").GetComponent<Manager> ().item = "carnation_pink";
@@ -495,7 +495,7 @@ public class girl_text : MonoBehaviour
 					GameObject.Find ("Manager").GetComponent<Manager> ().dahlia_bouquet_pinkwhite++;
 				}
 				
-			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().item == "dahlia_pink" && GameObject.Find ("Manager").GetComponent<Manager> ().dahlia_pink >= 10) {
+			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().dahlia_pink >= 10) {
 				GameObject.Find ("Manager").GetComponent<Manager> ().dahlia_pink -= 10;
 				if (GameObject.Find ("Manager").GetComponent<Manager> ().dahlia_pink == 0) {
 					GameObject.Find ("Manager").GetComponent<Manager> ().item = "dahlia_pink";
@@ -509,7 +509,7 @@ public class girl_text : MonoBehaviour
 					GameObject.Find ("Manager").GetComponent<Manager> ().dahlia_bouquet_pink++;
 				}
 				
-			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().item == "dahlia_white" && GameObject.Find ("Manager").GetComponent<Manager> ().dahlia_white >= 10) {
+			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().dahlia_white >= 10) {
 				GameObject.Find ("Manager").GetComponent<Manager> ().dahlia_white -= 10;
 				if (GameObject.Find ("Manager").GetComponent<Manager> ().dahlia_white == 0) {
 					GameObject.Find ("Manager").GetComponent<Manager> ().item = "dahlia_white";
@@ -643,7 +643,7 @@ public class girl_text : MonoBehaviour
 					GameObject.Find ("Manager").GetComponent<Manager> ().anemone_bouquet_bluepurple++;
 				}
 				
-			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().item == "anemone_blue" && GameObject.Find ("Manager").GetComponent<Manager> ().anemone_blue >= 10) {
+			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().anemone_blue >= 10) {
 				GameObject.Find ("Manager").GetComponent<Manager> ().anemone_blue -= 10;
 				if (GameObject.Find ("Manager").GetComponent<Manager> ().anemone_blue == 0) {
 					GameObject.Find ("Manager").GetComponent<Manager> ().item = "anemone_blue";
@@ -657,7 +657,7 @@ public class girl_text : MonoBehaviour
 					GameObject.Find ("Manager").GetComponent<Manager> ().anemone_bouquet_blue++;
 				}
 				
-			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().item == "anemone_red" && GameObject.Find ("Manager").GetComponent<Manager> ().anemone_red >= 10) {
+			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().anemone_red >= 10) {
 				GameObject.Find ("Manager").GetComponent<Manager> ().anemone_red -= 10;
 				if (GameObject.Find ("Manager").GetComponent<Manager> ().anemone_red == 0) {
 					GameObject.Find ("Manager").GetComponent<Manager> ().item = "anemone_red";
@@ -671,7 +671,7 @@ public class girl_text : MonoBehaviour
 					GameObject.Find ("Manager").GetComponent<Manager> ().anemone_bouquet_red++;
 				}
 				
-			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().item == "anemone_purple" && GameObject.Find ("Manager").GetComponent<Manager> ().anemone_purple >= 10) {
+			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().anemone_purple >= 10) {
 				GameObject.Find ("Manager").GetComponent<Manager> ().anemone_purple -= 10;
 				if (GameObject.Find ("Manager").GetComponent<Manager> ().anemone_purple == 0) {
 					GameObject.Find ("Manager").GetComponent<Manager> ().item = "anemone_purple";
@@ -1214,8 +1214,7 @@ public class girl_text : MonoBehaviour
 		if (GameObject.Find ("Manager").GetComponent<Manager> ().item == GameObject.Find ("Manager").GetComponent<Manager> ().item18) {
 			GameObject.Find ("Manager").GetComponent<Manager> ().item18 = GameObject.Find ("Manager").GetComponent<Manager> ().item19;
 		}
-		if (GameObject.Find ("Manager").GetComponent<Manager> ().item == GameObject.Find ("Manager").GetComponent<Manager> ().item19) {
-			GameObject.Find ("Manager").GetComponent<Manager> ().item19 = string.Empty;
-		}
+		//詰めたあと最後の枠は空く
+		GameObject.Find ("Manager").GetComponent<Manager> ().item19 = string.Empty;
 	}
 }

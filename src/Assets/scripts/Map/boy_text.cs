@@ -300,7 +300,7 @@ public class boy_text : MonoBehaviour {
                 GameObject.Find("Manager").GetComponent<Manager>().boy_stomach++;
                 this.SendMessage("boy_eat_motion");
             }
-            if (GameObject.Find("Manager").GetComponent<Manager>().boy_stomach >= 5) {
+            if (GameObject.Find("Manager").GetComponent<Manager>().boy_stomach >= 5 && GameObject.Find("Manager").GetComponent<Manager>().ghost == "boy") {
                 Invoke("ghost_event1", 2.2f);
             }
             else {

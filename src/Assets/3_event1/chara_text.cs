@@ -161,7 +161,7 @@ public class chara_text : MonoBehaviour {
 					GameObject.Find ("わたす").SendMessage("watasu");
 					break;
 			}
-		} else if (GameObject.Find ("Manager").GetComponent<Manager>().item == "rose") {
+		} else {
 			switch (turn) {
 				case 1:
 					text = "";

@@ -81,9 +81,11 @@ public class train : MonoBehaviour {
 		switch(random_int){
 		case 1:
 			Invoke("train_wait",500);
+			random_int = Random.Range(1,6);
 			break;
 		case 2:
 			Invoke("train_wait",1000);
+			random_int = Random.Range(1,6);
 			break;
 		case 3:
 			if(now == "in"){

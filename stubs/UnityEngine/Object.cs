@@ -181,6 +181,7 @@ namespace UnityEngine
 	{
 		internal bool awoken, started;
 		public void Invoke(string method, float time) { Host.Schedule(this, method, time); }
+		public bool IsInvoking(string method) { return Host.invokes.Any(i => i.target == this && i.method == method); }
 	}
 
 	public class Transform : Component

@@ -19,17 +19,20 @@ public class killhim_bakery_entrance : MonoBehaviour {
             case "entrance_to_counter":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_entrance_to_counter");
-                Invoke("entrance_to_counter_end", 2.4f);
+                if (!IsInvoking("entrance_to_counter_end"))
+                    Invoke("entrance_to_counter_end", 2.4f);
                 break;
             case "entrance_to_guest":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_entrance_to_guest");
-                Invoke("entrance_to_guest_end", 1.3f);
+                if (!IsInvoking("entrance_to_guest_end"))
+                    Invoke("entrance_to_guest_end", 1.3f);
                 break;
             case "entrance_to_bakery_entrance":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_entrance_to_entrance");
-                Invoke("entrance_to_bakery_entrance_end", 1.8f);
+                if (!IsInvoking("entrance_to_bakery_entrance_end"))
+                    Invoke("entrance_to_bakery_entrance_end", 1.8f);
                 break;
             default:
                 GetComponent<Renderer>().enabled = false;

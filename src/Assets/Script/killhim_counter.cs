@@ -19,12 +19,14 @@ public class killhim_counter : MonoBehaviour {
             case "counter_to_bakery_entrance":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_counter_to_entrance");
-                Invoke("counter_to_bakery_entrance_end", 3.9f);
+                if (!IsInvoking("counter_to_bakery_entrance_end"))
+                    Invoke("counter_to_bakery_entrance_end", 3.9f);
                 break;
             case "counter_to_guest":
                 GetComponent<Animator>().enabled = true;
                 anim.Play ("killhim_counter_to_guest");
-                Invoke ("counter_to_guest_end", 3.5f);
+                if (!IsInvoking("counter_to_guest_end"))
+                    Invoke ("counter_to_guest_end", 3.5f);
                 break;
             default:
                 GetComponent<Renderer>().enabled = false;

@@ -19,12 +19,14 @@ public class killhim_guest : MonoBehaviour {
 		case "guest_to_counter":
 			GetComponent<Animator>().enabled = true;
 			anim.Play("killhim_guest_to_counter");
-			Invoke ("guest_to_counter_end",3.5f);
+			if (!IsInvoking ("guest_to_counter_end"))
+				Invoke ("guest_to_counter_end",3.5f);
 			break;
 		case "guest_to_bakery_entrance":
 			GetComponent<Animator>().enabled = true;
 			anim.Play("killhim_guest_to_entrance");
-			Invoke ("guest_to_bakery_entrance_end",2.9f);
+			if (!IsInvoking ("guest_to_bakery_entrance_end"))
+				Invoke ("guest_to_bakery_entrance_end",2.9f);
 			break;
 		default:
 			GetComponent<Renderer>().enabled = false;

@@ -195,7 +195,7 @@ public class tutorial_text : MonoBehaviour {
 
 
 
-		if (tutorial.GetComponent<part_time_tutorial> ().turn != 4 || tutorial.GetComponent<part_time_tutorial> ().turn != 8) {
+		if (tutorial.GetComponent<part_time_tutorial> ().turn != 8) {
 			
 			GameObject.Find("Manager").GetComponent<Manager>().clickable = true;
 			

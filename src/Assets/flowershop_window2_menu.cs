@@ -107,7 +107,7 @@ public class flowershop_window2_menu : MonoBehaviour
                     flowershop.BroadcastMessage("close");
                     girl_text.SendMessage("nomoney");
                 }
-                else if(GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 || flower_int == 99)
+                else if((GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 && plus_int) || flower_int == 99)
                 {
                     flowershop.BroadcastMessage("close");
                     girl_text.SendMessage("full");
@@ -125,7 +125,7 @@ public class flowershop_window2_menu : MonoBehaviour
                     flowershop.BroadcastMessage("close");
                     girl_text.SendMessage("nomoney");
                 }
-                else if (GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 || flower_int >= 95)
+                else if ((GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 && plus_int) || flower_int >= 95)
                 {
                     flowershop.BroadcastMessage("close");
                     girl_text.SendMessage("full");
@@ -143,7 +143,7 @@ public class flowershop_window2_menu : MonoBehaviour
                     flowershop.BroadcastMessage("close");
                     girl_text.SendMessage("nomoney");
                 }
-                else if (GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 || flower_int >= 90)
+                else if ((GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 && plus_int) || flower_int >= 90)
                 {
                     flowershop.BroadcastMessage("close");
                     girl_text.SendMessage("full");

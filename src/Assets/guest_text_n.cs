@@ -131,6 +131,7 @@ public class guest_text_n : MonoBehaviour {
             SendMessage ("end");
         } else
         {
+            this.GetComponent<BoxCollider2D> ().enabled = false;
             turn += 1;
             g_text.GetComponent<guest_text_n> ().turn += 1;
             switch (type) {

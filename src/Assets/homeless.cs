@@ -46,7 +46,7 @@ public class homeless : MonoBehaviour {
 				pc_col.enabled = false;
 				android_col.enabled = true;
 			}
-		} else if (!GameObject.Find ("Manager").GetComponent<Manager> ().clickable) {
+		} else {
 			pc_col.enabled = false;
 			android_col.enabled = false;
 		}

@@ -19,12 +19,12 @@ public class killhim_are : MonoBehaviour {
               case "are_to_town":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_are_to_town");
-                    Invoke ("are_to_town_end", 4.4f);
+                    if (!IsInvoking ("are_to_town_end")) Invoke ("are_to_town_end", 4.4f);
               break;
               case "are_to_poster":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_are_to_poster");
-                    Invoke ("are_to_poster_end", 2.4f);
+                    if (!IsInvoking ("are_to_poster_end")) Invoke ("are_to_poster_end", 2.4f);
               break;
               case "are_to_are":
               break;

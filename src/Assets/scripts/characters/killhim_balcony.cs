@@ -19,27 +19,27 @@ public class killhim_balcony : MonoBehaviour {
               case "balcony_to_bed":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_balcony_to_bed");
-                    Invoke ("balcony_to_bed_end", 2.0f);
+                    if (!IsInvoking ("balcony_to_bed_end")) Invoke ("balcony_to_bed_end", 2.0f);
               break;
               case "balcony_to_tel":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_balcony_to_tel");
-                    Invoke ("balcony_to_tel_end", 2.8f);
+                    if (!IsInvoking ("balcony_to_tel_end")) Invoke ("balcony_to_tel_end", 2.8f);
               break;
               case "balcony_to_switch":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_balcony_to_switch");
-                    Invoke ("balcony_to_switch_end", 2.4f);
+                    if (!IsInvoking ("balcony_to_switch_end")) Invoke ("balcony_to_switch_end", 2.4f);
               break;
               case "balcony_to_balcony":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_balcony_to_balcony");
-                    Invoke ("balcony_to_balcony_end", 1.2f);
+                    if (!IsInvoking ("balcony_to_balcony_end")) Invoke ("balcony_to_balcony_end", 1.2f);
               break;
               case "balcony_to_entrance":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_balcony_to_entrance");
-                    Invoke ("balcony_to_entrance_end", 3.0f);
+                    if (!IsInvoking ("balcony_to_entrance_end")) Invoke ("balcony_to_entrance_end", 3.0f);
                     
              break;
 

@@ -21,7 +21,9 @@ public class killhim_bed : MonoBehaviour {
               case "bed_to_tel":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_bed_to_tel");
-                    Invoke ("bed_to_tel_end", 2.3f);
+                    if (!IsInvoking ("bed_to_tel_end")) {
+                        Invoke ("bed_to_tel_end", 2.3f);
+                    }
               break;
               case "bed_to_switch":
                     GetComponent<Animator>().enabled = true;

@@ -17,14 +17,18 @@ public class killhim_woman : MonoBehaviour {
                     GetComponent<Renderer>().enabled = true;
               break;
               case "woman_to_town":
-                    GetComponent<Animator>().enabled = true;
-                    anim.Play ("killhim_woman_to_town");
-                    Invoke ("woman_to_town_end", 4.2f);
+                    if (!IsInvoking ("woman_to_town_end")) {
+                        GetComponent<Animator>().enabled = true;
+                        anim.Play ("killhim_woman_to_town");
+                        Invoke ("woman_to_town_end", 4.2f);
+                    }
               break;
               case "woman_to_poster":
-                    GetComponent<Animator>().enabled = true;
-                    anim.Play ("killhim_woman_to_poster");
-                    Invoke ("woman_to_poster_end", 2.2f);  
+                    if (!IsInvoking ("woman_to_poster_end")) {
+                        GetComponent<Animator>().enabled = true;
+                        anim.Play ("killhim_woman_to_poster");
+                        Invoke ("woman_to_poster_end", 2.2f);
+                    }
              break;
 
               default:

@@ -551,11 +551,15 @@ public class girl_text : MonoBehaviour
 				
 				SendMessage ("full");
 				
-			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().anemone_blue >= 3 && GameObject.Find ("Manager").GetComponent<Manager> ().anemone_red >= 3 && GameObject.Find ("Manager").GetComponent<Manager> ().anemone_purple >= 3) {
+			} else if (GameObject.Find ("Manager").GetComponent<Manager> ().anemone_blue >= 3 && GameObject.Find ("Manager").GetComponent<Manager> ().anemone_red >= 3 && GameObject.Find ("Manager").GetComponent<Manager> ().anemone_purple >= 3 && GameObject.Find ("Manager").GetComponent<Manager> ().anemone_blue + GameObject.Find ("Manager").GetComponent<Manager> ().anemone_red + GameObject.Find ("Manager").GetComponent<Manager> ().anemone_purple >= 10) {
 				GameObject.Find ("Manager").GetComponent<Manager> ().anemone_blue -= 3;
 				GameObject.Find ("Manager").GetComponent<Manager> ().anemone_red -= 3;
 				GameObject.Find ("Manager").GetComponent<Manager> ().anemone_purple -= 3;
-				switch (Random.Range (0, 3)) {
+				Manager m = GameObject.Find ("Manager").GetComponent<Manager> ();
+				int pick = Random.Range (0, 3);
+				while ((pick == 0 && m.anemone_blue == 0) || (pick == 1 && m.anemone_red == 0) || (pick == 2 && m.anemone_purple == 0))
+					pick = (pick + 1) % 3;
+				switch (pick) {
 					case 0:
 						GameObject.Find ("Manager").GetComponent<Manager> ().anemone_blue--;
 						break;
@@ -688,7 +692,8 @@ public class girl_text : MonoBehaviour
 		}
 		length = 0;
 		display = string.Empty;
-		SendMessage ("end");
+		if (turn != 5)
+			SendMessage ("end");
 	}
 
 	void Watasu ()

@@ -24,37 +24,37 @@ public class killhim_left : MonoBehaviour
             case "left_to_room":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_left_to_room");
-                Invoke("left_to_room_end", 4.5f);
+                if (!IsInvoking("left_to_room_end")) Invoke("left_to_room_end", 4.5f);
                 break;
             case "left_to_station":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_left_to_station");
-                Invoke("left_to_station_end", 4.8f);
+                if (!IsInvoking("left_to_station_end")) Invoke("left_to_station_end", 4.8f);
                 break;
             case "left_to_bakery":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_left_to_bakery");
-                Invoke("left_to_bakery_end", 3.5f);
+                if (!IsInvoking("left_to_bakery_end")) Invoke("left_to_bakery_end", 3.5f);
                 break;
             case "left_to_restrant":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_left_to_restrant");
-                Invoke("left_to_restrant_end", 2.3f);
+                if (!IsInvoking("left_to_restrant_end")) Invoke("left_to_restrant_end", 2.3f);
                 break;
             case "left_to_point":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_left_to_point");
-                Invoke("left_to_point_end", 1.0f);
+                if (!IsInvoking("left_to_point_end")) Invoke("left_to_point_end", 1.0f);
                 break;
             case "left_to_port":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_left_to_port");
-                Invoke("left_to_port_end", 2.2f);
+                if (!IsInvoking("left_to_port_end")) Invoke("left_to_port_end", 2.2f);
                 break;
             case "left_to_boy":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_left_to_boy");
-                Invoke("left_to_boy_end", 2.6f);
+                if (!IsInvoking("left_to_boy_end")) Invoke("left_to_boy_end", 2.6f);
                 break;
             default:
                 GetComponent<Renderer>().enabled = false;

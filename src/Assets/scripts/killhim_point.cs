@@ -20,34 +20,34 @@ public class killhim_point : MonoBehaviour
             case "point_to_room":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_point_to_room");
-                Invoke("point_to_room_end", 5.2f);
+                if (!IsInvoking("point_to_room_end")) Invoke("point_to_room_end", 5.2f);
                 break;
             case "point_to_station":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_point_to_station");
-                Invoke("point_to_station_end", 4.9f);
+                if (!IsInvoking("point_to_station_end")) Invoke("point_to_station_end", 4.9f);
                 break;
             case "point_to_bakery":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_point_to_bakery");
-                Invoke("point_to_bakery_end", 3.8f);
+                if (!IsInvoking("point_to_bakery_end")) Invoke("point_to_bakery_end", 3.8f);
                 break;
             case "point_to_restrant":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_point_to_restrant");
-                Invoke("point_to_restrant_end", 2.4f);
+                if (!IsInvoking("point_to_restrant_end")) Invoke("point_to_restrant_end", 2.4f);
                 break;
             case "point_to_point":
                 break;
             case "point_to_port":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_point_to_port");
-                Invoke("point_to_port_end", 2.5f);
+                if (!IsInvoking("point_to_port_end")) Invoke("point_to_port_end", 2.5f);
                 break;
             case "point_to_boy":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_point_to_boy");
-                Invoke("point_to_boy_end", 3.1f);
+                if (!IsInvoking("point_to_boy_end")) Invoke("point_to_boy_end", 3.1f);
                 break;
             default:
                 GetComponent<Renderer>().enabled = false;

@@ -25,17 +25,17 @@ public class killhim_restrant : MonoBehaviour
             case "restrant_to_room":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_restrant_to_room");
-                Invoke("restrant_to_room_end", 4.8f);
+                if (!IsInvoking("restrant_to_room_end")) Invoke("restrant_to_room_end", 4.8f);
                 break;
             case "restrant_to_station":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_restrant_to_station");
-                Invoke("restrant_to_station_end", 4.5f);
+                if (!IsInvoking("restrant_to_station_end")) Invoke("restrant_to_station_end", 4.5f);
                 break;
             case "restrant_to_bakery":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_restrant_to_bakery");
-                Invoke("restrant_to_bakery_end", 3.2f);
+                if (!IsInvoking("restrant_to_bakery_end")) Invoke("restrant_to_bakery_end", 3.2f);
                 break;
             case "restrant_to_restrant":
                 if (GameObject.Find("Manager").GetComponent<Manager>().money >= 300)
@@ -46,17 +46,17 @@ public class killhim_restrant : MonoBehaviour
             case "restrant_to_point":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_restrant_to_point");
-                Invoke("restrant_to_point_end", 1.6f);
+                if (!IsInvoking("restrant_to_point_end")) Invoke("restrant_to_point_end", 1.6f);
                 break;
             case "restrant_to_port":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_restrant_to_port");
-                Invoke("restrant_to_port_end", 2.9f);
+                if (!IsInvoking("restrant_to_port_end")) Invoke("restrant_to_port_end", 2.9f);
                 break;
             case "restrant_to_boy":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_restrant_to_boy");
-                Invoke("restrant_to_boy_end", 2.1f);
+                if (!IsInvoking("restrant_to_boy_end")) Invoke("restrant_to_boy_end", 2.1f);
                 break;
             default:
                 GetComponent<Renderer>().enabled = false;

@@ -20,37 +20,37 @@ public class killhim_right : MonoBehaviour
             case "right_to_room":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_right_to_room");
-                Invoke("right_to_room_end", 2.7f);
+                if (!IsInvoking("right_to_room_end")) Invoke("right_to_room_end", 2.7f);
                 break;
             case "right_to_station":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_right_to_station");
-                Invoke("right_to_station_end", 2.2f);
+                if (!IsInvoking("right_to_station_end")) Invoke("right_to_station_end", 2.2f);
                 break;
             case "right_to_bakery":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_right_to_bakery");
-                Invoke("right_to_bakery_end", 2.7f);
+                if (!IsInvoking("right_to_bakery_end")) Invoke("right_to_bakery_end", 2.7f);
                 break;
             case "right_to_restrant":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_right_to_restrant");
-                Invoke("right_to_restrant_end", 4.1f);
+                if (!IsInvoking("right_to_restrant_end")) Invoke("right_to_restrant_end", 4.1f);
                 break;
             case"right_to_point":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_right_to_point");
-                Invoke("right_to_point_end", 3.6f);
+                if (!IsInvoking("right_to_point_end")) Invoke("right_to_point_end", 3.6f);
                 break;
             case "right_to_port":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_right_to_port");
-                Invoke("right_to_port_end", 5.2f);
+                if (!IsInvoking("right_to_port_end")) Invoke("right_to_port_end", 5.2f);
                 break;
             case "right_to_boy":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_right_to_boy");
-                Invoke("right_to_boy_end", 3.1f);
+                if (!IsInvoking("right_to_boy_end")) Invoke("right_to_boy_end", 3.1f);
                 break;
             default:
                 GetComponent<Renderer>().enabled = false;

@@ -24,37 +24,37 @@ public class killhim_room : MonoBehaviour {
             case "room_to_room":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_room_to_room");
-                Invoke("room_to_room_end", 2.3f);
+                if (!IsInvoking("room_to_room_end")) Invoke("room_to_room_end", 2.3f);
                 break;
             case "room_to_station":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_room_to_station");
-                Invoke("room_to_station_end", 2.6f);
+                if (!IsInvoking("room_to_station_end")) Invoke("room_to_station_end", 2.6f);
                 break;
             case "room_to_bakery":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_room_to_bakery");
-                Invoke("room_to_bakery_end", 2.3f);
+                if (!IsInvoking("room_to_bakery_end")) Invoke("room_to_bakery_end", 2.3f);
                 break;
             case "room_to_restrant":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_room_to_restrant");
-                Invoke("room_to_restrant_end", 4.0f);
+                if (!IsInvoking("room_to_restrant_end")) Invoke("room_to_restrant_end", 4.0f);
                 break;
             case "room_to_point":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_room_to_point");
-                Invoke("room_to_point_end", 3.6f);
+                if (!IsInvoking("room_to_point_end")) Invoke("room_to_point_end", 3.6f);
                 break;
             case "room_to_port":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_room_to_port");
-                Invoke("room_to_port_end", 5.0f);
+                if (!IsInvoking("room_to_port_end")) Invoke("room_to_port_end", 5.0f);
                 break;
             case "room_to_boy":
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_room_to_boy");
-                Invoke("room_to_boy_end", 1.6f);
+                if (!IsInvoking("room_to_boy_end")) Invoke("room_to_boy_end", 1.6f);
                 break;
             default:
                 GetComponent<Renderer>().enabled = false;

@@ -408,7 +408,7 @@ public class bakery_guest_text : MonoBehaviour
                     }
                 }
             }
-            if (GameObject.Find("Manager").GetComponent<Manager>().bakery_guest == 2 && GameObject.Find("Manager").GetComponent<Manager>().ghost != "obasan2")
+            if (GameObject.Find("Manager").GetComponent<Manager>().bakery_guest == 2)
             {
                 switch (pattern)
                 {
@@ -583,7 +583,7 @@ public class bakery_guest_text : MonoBehaviour
                     }
                 }
             }
-            if (GameObject.Find("Manager").GetComponent<Manager>().bakery_guest == 2 && GameObject.Find("Manager").GetComponent<Manager>().ghost != "obasan2")
+            if (GameObject.Find("Manager").GetComponent<Manager>().bakery_guest == 2)
             {
                 switch (pattern)
                 {

@@ -197,6 +197,7 @@ public class bakery_text : MonoBehaviour {
 			switch (turn) {
 			case 1:
 				text = "おや、\nきもちはうれしい\nんですが‥";
+				type = "next";
 				break;
 			case 2:
 				text = "食品店なので、\nすみません";

@@ -147,7 +147,7 @@ public class check_text : MonoBehaviour
 	
 	private void Text()								//グループ先のテキスト詳細メソッド
 	{
-		if(GameObject.Find("Manager").GetComponent<Manager>().story == 1)			//もしstory変数が一巡目なら
+		if(!ghost_event && GameObject.Find("Manager").GetComponent<Manager>().story == 1)			//もしstory変数が一巡目なら
 		{
 			switch(pattern)							//もしパターン値が
 			{
@@ -185,7 +185,7 @@ public class check_text : MonoBehaviour
 				break;							//2パターンを抜ける
 			}
 		}
-		if(GameObject.Find("Manager").GetComponent<Manager>().story >=3)			//もしstory変数が3以上なら
+		if(!ghost_event && GameObject.Find("Manager").GetComponent<Manager>().story >=3)			//もしstory変数が3以上なら
 		{
 			switch(pattern)							//パターンが
 			{
@@ -349,6 +349,7 @@ public class check_text : MonoBehaviour
 	
 	private void OnMouseDown()							//クリックメソッド
 	{
+		GetComponent<BoxCollider2D>().enabled = false;			//次に進むためのコライダーをオフに
 		switch(type)								//もしタイプが
 		{
 		case "next":								//nextなら

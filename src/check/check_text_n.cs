@@ -291,7 +291,7 @@ public class check_text_n : MonoBehaviour
 		switch(type)								//もしタイプが
 		{
 		case "next":								//nextなら
-			Invoke("next", 0.15f);						//0.15秒遅らせてnextメソッドを実行
+			if(!IsInvoking("next")) Invoke("next", 0.15f);			//0.15秒遅らせてnextメソッドを実行
 			break;								//nextを抜ける
 		case "close":								//closeなら
 			Invoke("close", 0.15f);						//0.15秒遅らせてcloseメソッドを実行

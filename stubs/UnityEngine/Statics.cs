@@ -37,6 +37,11 @@ namespace UnityEngine
 		public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
 	}
 
+	public static class Mathf
+	{
+		public static float Max(float a, float b) { return Math.Max(a, b); }
+	}
+
 	public static class Debug
 	{
 		public static void Log(object message) { Console.WriteLine(message); }

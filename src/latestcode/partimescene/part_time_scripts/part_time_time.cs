@@ -25,9 +25,9 @@ public class part_time_time : MonoBehaviour {
 			second_count -= Time.deltaTime;
 			minute.GetComponent<Text> ().text = "" + minute_count;
 			if (second_count < 10) {
-				second.GetComponent<Text> ().text = "0" + second_count;
+				second.GetComponent<Text> ().text = "0" + (int)Mathf.Max (0, second_count);
 			} else {
-				second.GetComponent<Text> ().text = "" + second_count;
+				second.GetComponent<Text> ().text = "" + (int)Mathf.Max (0, second_count);
 			}
 		}
 		if (second_count < 0 && minute_count != 0) {

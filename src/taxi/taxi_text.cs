@@ -496,7 +496,8 @@ public class taxi_text : MonoBehaviour {
 						case 2:
 							text = "すきなんだ\nコレ";
 							GameObject.Find ("Manager").GetComponent<Manager>().taxi_likable += 10;
-							type = "watasanai";
+							type = "watasu";
+							GameObject.Find ("わたす").SendMessage ("watasu");
 							break;
 					}
 				}

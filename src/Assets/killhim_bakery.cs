@@ -25,37 +25,37 @@ public class killhim_bakery : MonoBehaviour
             case "bakery_to_room":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_bakery_to_room");
-                Invoke("bakery_to_room_end", 3.2f);
+                if (!IsInvoking("bakery_to_room_end")) Invoke("bakery_to_room_end", 3.2f);
                 break;
             case "bakery_to_station":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_bakery_to_station");
-                Invoke("bakery_to_station_end", 3.3f);
+                if (!IsInvoking("bakery_to_station_end")) Invoke("bakery_to_station_end", 3.3f);
                 break;
             case "bakery_to_bakery":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_bakery_to_bakery");
-                Invoke("bakery_to_bakery_end", 1.2f);
+                if (!IsInvoking("bakery_to_bakery_end")) Invoke("bakery_to_bakery_end", 1.2f);
                 break;
             case "bakery_to_restrant":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_bakery_to_restrant");
-                Invoke("bakery_to_restrant_end", 3.2f);
+                if (!IsInvoking("bakery_to_restrant_end")) Invoke("bakery_to_restrant_end", 3.2f);
                 break;
             case "bakery_to_point":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_bakery_to_point");
-                Invoke("bakery_to_point_end", 2.9f);
+                if (!IsInvoking("bakery_to_point_end")) Invoke("bakery_to_point_end", 2.9f);
                 break;
             case "bakery_to_port":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_bakery_to_port");
-                Invoke("bakery_to_port_end", 3.7f);
+                if (!IsInvoking("bakery_to_port_end")) Invoke("bakery_to_port_end", 3.7f);
                 break;
             case "bakery_to_boy":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_bakery_to_boy");
-                Invoke("bakery_to_boy_end", 1f);
+                if (!IsInvoking("bakery_to_boy_end")) Invoke("bakery_to_boy_end", 1f);
                 break;
             default:
                 this.GetComponent<Renderer>().enabled = false;

@@ -25,32 +25,32 @@ public class killhim_boy : MonoBehaviour
             case "boy_to_room":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_boy_to_room");
-                Invoke("boy_to_room_end", 3.4f);
+                if (!IsInvoking("boy_to_room_end")) Invoke("boy_to_room_end", 3.4f);
                 break;
             case "boy_to_station":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_boy_to_station");
-                Invoke("boy_to_station_end", 3.9f);
+                if (!IsInvoking("boy_to_station_end")) Invoke("boy_to_station_end", 3.9f);
                 break;
             case "boy_to_bakery":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_boy_to_bakery");
-                Invoke("boy_to_bakery_end", 2.2f);
+                if (!IsInvoking("boy_to_bakery_end")) Invoke("boy_to_bakery_end", 2.2f);
                 break;
             case "boy_to_restrant":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_boy_to_restrant");
-                Invoke("boy_to_restrant_end", 3.6f);
+                if (!IsInvoking("boy_to_restrant_end")) Invoke("boy_to_restrant_end", 3.6f);
                 break;
             case "boy_to_point":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_boy_to_point");
-                Invoke("boy_to_point_end", 3.3f);
+                if (!IsInvoking("boy_to_point_end")) Invoke("boy_to_point_end", 3.3f);
                 break;
             case "boy_to_port":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_boy_to_port");
-                Invoke("boy_to_port_end", 4.5f);
+                if (!IsInvoking("boy_to_port_end")) Invoke("boy_to_port_end", 4.5f);
                 break;
             case "boy_to_boy":
                 this.GetComponent<SpriteRenderer>().sprite = killhim_left_2;

@@ -22,19 +22,19 @@ public class killhim_check : MonoBehaviour
             case "check_to_flowershop":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_check_to_flowershop");
-                Invoke("check_to_flowershop_end", 3.5f);
+                if (!IsInvoking("check_to_flowershop_end")) Invoke("check_to_flowershop_end", 3.5f);
                 break;
             case "check_to_check":
                 break;
             case "check_to_taxi":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_check_to_taxi");
-                Invoke("check_to_taxi_end", 2.7f);
+                if (!IsInvoking("check_to_taxi_end")) Invoke("check_to_taxi_end", 2.7f);
                 break;
             case "check_to_town":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_check_to_town");
-                Invoke("check_to_town_end", 5.3f);
+                if (!IsInvoking("check_to_town_end")) Invoke("check_to_town_end", 5.3f);
                 break;
             default:
                 this.GetComponent<Renderer>().enabled = false;

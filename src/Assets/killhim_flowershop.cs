@@ -22,17 +22,17 @@ public class killhim_flowershop : MonoBehaviour
             case "flowershop_to_check":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_flowershop_to_check");
-                Invoke("flowershop_to_check_end", 3.7f);
+                if (!IsInvoking("flowershop_to_check_end")) Invoke("flowershop_to_check_end", 3.7f);
                 break;
             case "flowershop_to_taxi":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_flowershop_to_taxi");
-                Invoke("flowershop_to_taxi_end", 3.1f);
+                if (!IsInvoking("flowershop_to_taxi_end")) Invoke("flowershop_to_taxi_end", 3.1f);
                 break;
             case "flowershop_to_town":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_flowershop_to_town");
-                Invoke("flowershop_to_town_end", 3.5f);
+                if (!IsInvoking("flowershop_to_town_end")) Invoke("flowershop_to_town_end", 3.5f);
                 break;
             case "flowershop_to_flowershop":
                 break;

@@ -22,27 +22,27 @@ public class killhim_left_s : MonoBehaviour
             case "left_to_flowershop":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_left_to_flowershop");
-                Invoke("left_to_flowershop_end", 1.6f);
+                if (!IsInvoking("left_to_flowershop_end")) Invoke("left_to_flowershop_end", 1.6f);
                 break;
             case "left_to_check":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_left_to_check");
-                Invoke("left_to_check_end", 3.6f);
+                if (!IsInvoking("left_to_check_end")) Invoke("left_to_check_end", 3.6f);
                 break;
             case "left_to_taxi":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_left_to_taxi");
-                Invoke("left_to_taxi_end", 3.1f);
+                if (!IsInvoking("left_to_taxi_end")) Invoke("left_to_taxi_end", 3.1f);
                 break;
             case "left_to_town":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_left_to_town");
-                Invoke("left_to_town_end", 2.3f);
+                if (!IsInvoking("left_to_town_end")) Invoke("left_to_town_end", 2.3f);
                 break;
             case "left_to_manhole":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_left_to_manhole");
-                Invoke("left_to_manhole_end", 3.1f);
+                if (!IsInvoking("left_to_manhole_end")) Invoke("left_to_manhole_end", 3.1f);
                 break;
             default:
                 this.GetComponent<Renderer>().enabled = false;

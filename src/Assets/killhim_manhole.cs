@@ -24,7 +24,7 @@ public class killhim_manhole : MonoBehaviour
             case "manhole_to_town":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_manhole_to_town");
-                Invoke("manhole_to_town_end", 5f);
+                if (!IsInvoking("manhole_to_town_end")) Invoke("manhole_to_town_end", 5f);
                 break;
             default:
                 this.GetComponent<Renderer>().enabled = false;

@@ -168,7 +168,7 @@ public class killhim_motion : MonoBehaviour {
 							GetComponent<Renderer> ().enabled = true;
 							GetComponent<Animator> ().enabled = true;
 							anim.Play ("killhim_eat_anpan");
-							Invoke ("end", 1.5f);		
+							if (!IsInvoking ("end")) Invoke ("end", 1.5f);		
 							break;
 						case "eat_sandwitch":
 			            position = GameObject.Find ("たべる").GetComponent<eat> ().position;
@@ -176,7 +176,7 @@ public class killhim_motion : MonoBehaviour {
 							GetComponent<Renderer> ().enabled = true;
 							GetComponent<Animator> ().enabled = true;
 							anim.Play ("killhim_eat_sandwitch");
-							Invoke ("end", 1.5f);		
+							if (!IsInvoking ("end")) Invoke ("end", 1.5f);		
 							break;
 						case "eat_hotdog":
 			            position = GameObject.Find ("たべる").GetComponent<eat> ().position;
@@ -184,7 +184,7 @@ public class killhim_motion : MonoBehaviour {
 							GetComponent<Renderer> ().enabled = true;
 							GetComponent<Animator> ().enabled = true;
 							anim.Play ("killhim_eat_hotdog");
-							Invoke ("end", 1.5f);		
+							if (!IsInvoking ("end")) Invoke ("end", 1.5f);		
 							break;
 						case "eat_crowassan":
 			            position = GameObject.Find ("たべる").GetComponent<eat> ().position;
@@ -192,7 +192,7 @@ public class killhim_motion : MonoBehaviour {
 							GetComponent<Renderer> ().enabled = true;
 							GetComponent<Animator> ().enabled = true;
 							anim.Play ("killhim_eat_crowassan");
-							Invoke ("end", 1.5f);		
+							if (!IsInvoking ("end")) Invoke ("end", 1.5f);		
 							break;
 						case "eat_chococorone":
 			            position = GameObject.Find ("たべる").GetComponent<eat> ().position;
@@ -200,7 +200,7 @@ public class killhim_motion : MonoBehaviour {
 							GetComponent<Renderer> ().enabled = true;
 							GetComponent<Animator> ().enabled = true;
 							anim.Play ("killhim_eat_chococorone");
-							Invoke ("end", 1.5f);		
+							if (!IsInvoking ("end")) Invoke ("end", 1.5f);		
 							break;
 						case "give_anpan":
 			                                position = GameObject.Find ("わたす").GetComponent<give>().position;

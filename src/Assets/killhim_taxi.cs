@@ -22,19 +22,19 @@ public class killhim_taxi : MonoBehaviour
             case "taxi_to_flowershop":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_taxi_to_flowershop");
-                Invoke("taxi_to_flowershop_end", 3.2f);
+                if (!IsInvoking("taxi_to_flowershop_end")) Invoke("taxi_to_flowershop_end", 3.2f);
                 break;
             case "taxi_to_check":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_taxi_to_check");
-                Invoke("taxi_to_check_end", 3.2f);
+                if (!IsInvoking("taxi_to_check_end")) Invoke("taxi_to_check_end", 3.2f);
                 break;
             case "taxi_to_taxi":
                 break;
             case "taxi_to_town":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_taxi_to_town");
-                Invoke("taxi_to_town_end", 4.8f);
+                if (!IsInvoking("taxi_to_town_end")) Invoke("taxi_to_town_end", 4.8f);
                 break;
             default:
                 this.GetComponent<Renderer>().enabled = false;

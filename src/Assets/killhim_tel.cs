@@ -22,24 +22,24 @@ public class killhim_tel : MonoBehaviour
             case "tel_to_bed":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_tel_to_bed");
-                Invoke("tel_to_bed_end", 2.3f);
+                if (!IsInvoking("tel_to_bed_end")) Invoke("tel_to_bed_end", 2.3f);
                 break;
             case "tel_to_tel":
                 break;
             case "tel_to_switch":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_tel_to_switch");
-                Invoke("tel_to_switch_end", 2.9f);
+                if (!IsInvoking("tel_to_switch_end")) Invoke("tel_to_switch_end", 2.9f);
                 break;
             case "tel_to_balcony":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_tel_to_balcony");
-                Invoke("tel_to_balcony_end", 4f);
+                if (!IsInvoking("tel_to_balcony_end")) Invoke("tel_to_balcony_end", 4f);
                 break;
             case "tel_to_entrance":
                 this.GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_tel_to_entrance");
-                Invoke("tel_to_entrance_end", 2.7f);
+                if (!IsInvoking("tel_to_entrance_end")) Invoke("tel_to_entrance_end", 2.7f);
                 break;
             default:
                 this.GetComponent<Renderer>().enabled = false;

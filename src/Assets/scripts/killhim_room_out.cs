@@ -22,7 +22,7 @@ public class killhim_room_out : MonoBehaviour
                 GetComponent<Renderer>().enabled = true;
                 GetComponent<Animator>().enabled = true;
                 anim.Play("killhim_room_out");
-                Invoke("room_out_end", 1);
+                if (!IsInvoking("room_out_end")) Invoke("room_out_end", 1);
                 break;
             default:
                 GetComponent<Renderer>().enabled = false;

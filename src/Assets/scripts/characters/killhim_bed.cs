@@ -28,17 +28,17 @@ public class killhim_bed : MonoBehaviour {
               case "bed_to_switch":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_bed_to_switch");
-                    Invoke ("bed_to_switch_end", 1.1f);
+                    if (!IsInvoking ("bed_to_switch_end")) Invoke ("bed_to_switch_end", 1.1f);
               break;
               case "bed_to_balcony":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_bed_to_balcony");
-                    Invoke ("bed_to_balcony_end", 3.1f);
+                    if (!IsInvoking ("bed_to_balcony_end")) Invoke ("bed_to_balcony_end", 3.1f);
               break;
               case "bed_to_entrance":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_bed_to_entrance");
-                    Invoke ("bed_to_entrance_end", 3.1f);
+                    if (!IsInvoking ("bed_to_entrance_end")) Invoke ("bed_to_entrance_end", 3.1f);
               break;
 
               default:

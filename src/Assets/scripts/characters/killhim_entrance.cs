@@ -19,27 +19,27 @@ public class killhim_entrance : MonoBehaviour {
               case "entrance_to_bed":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_entrance_to_bed");
-                    Invoke ("entrance_to_bed_end", 1.7f);
+                    if (!IsInvoking ("entrance_to_bed_end")) Invoke ("entrance_to_bed_end", 1.7f);
               break;
               case "entrance_to_tel":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_entrance_to_tel");
-                    Invoke ("entrance_to_tel_end", 2.3f);
+                    if (!IsInvoking ("entrance_to_tel_end")) Invoke ("entrance_to_tel_end", 2.3f);
               break;
               case "entrance_to_switch":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_entrance_to_switch");
-                    Invoke ("entrance_to_switch_end", 2.2f);
+                    if (!IsInvoking ("entrance_to_switch_end")) Invoke ("entrance_to_switch_end", 2.2f);
               break;
               case "entrance_to_balcony":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_entrance_to_balcony");
-                    Invoke ("entrance_to_balcony_end", 3f);
+                    if (!IsInvoking ("entrance_to_balcony_end")) Invoke ("entrance_to_balcony_end", 3f);
               break;
               case "entrance_to_entrance":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_entrance_to_entrance");
-                    Invoke ("entrance_to_entrance_end", 1.8f);
+                    if (!IsInvoking ("entrance_to_entrance_end")) Invoke ("entrance_to_entrance_end", 1.8f);
                     break;
               default:
                     GetComponent<Renderer>().enabled = false;

@@ -26,35 +26,35 @@ public class killhim_motion_n : MonoBehaviour {
                     GetComponent<Renderer>().enabled = true;
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_eat_anpan_n");
-                    Invoke("end",1.5f);
+                    if (!IsInvoking("end")) Invoke("end",1.5f);
                     break;
               case "eat_sandwitch":
                     SendMessage("pos");
                     GetComponent<Renderer>().enabled = true;
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_eat_sandwitch_n");
-                    Invoke("end",1.5f);
+                    if (!IsInvoking("end")) Invoke("end",1.5f);
             break;
               case "eat_hotdog":
                     SendMessage("pos");
                     GetComponent<Renderer>().enabled = true;
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_eat_hotdog_n");
-                    Invoke("end",1.5f);
+                    if (!IsInvoking("end")) Invoke("end",1.5f);
             break;
               case "eat_crowassan":
                     SendMessage("pos");
                     GetComponent<Renderer>().enabled = true;
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_eat_crowassan_n");
-                    Invoke("end",1.5f);
+                    if (!IsInvoking("end")) Invoke("end",1.5f);
             break;
               case "eat_chococorone":
                     SendMessage("pos");
                     GetComponent<Renderer>().enabled = true;
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_eat_chococorone_n");
-                    Invoke("end",1.5f);
+                    if (!IsInvoking("end")) Invoke("end",1.5f);
             break;
 
               default:

@@ -19,17 +19,17 @@ public class killhim_poster : MonoBehaviour {
               case "poster_to_town":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_poster_to_town");
-                    Invoke("poster_to_town_end", 3.7f);   
+                    if (!IsInvoking("poster_to_town_end")) Invoke("poster_to_town_end", 3.7f);   
              break;   
               case "poster_to_are":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_poster_to_are");
-                    Invoke("poster_to_are_end", 2.4f);   
+                    if (!IsInvoking("poster_to_are_end")) Invoke("poster_to_are_end", 2.4f);   
              break;
               case "poster_to_woman":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_poster_to_woman");
-                    Invoke("poster_to_woman_end", 2.2f);   
+                    if (!IsInvoking("poster_to_woman_end")) Invoke("poster_to_woman_end", 2.2f);   
              break;
 
               default:

@@ -19,22 +19,22 @@ public class killhim_right_p : MonoBehaviour {
               case "right_to_town":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_right_to_town");
-                    Invoke ("right_to_town_end", 2.2f);
+                    if (!IsInvoking ("right_to_town_end")) Invoke ("right_to_town_end", 2.2f);
               break;
               case "right_to_poster":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_right_to_poster");
-                    Invoke ("right_to_poster_end", 1.8f);
+                    if (!IsInvoking ("right_to_poster_end")) Invoke ("right_to_poster_end", 1.8f);
               break;
               case "right_to_are":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_right_to_are");
-                    Invoke ("right_to_are_end", 3.1f);
+                    if (!IsInvoking ("right_to_are_end")) Invoke ("right_to_are_end", 3.1f);
               break;
               case "right_to_woman":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_right_to_woman");
-                    Invoke ("right_to_woman_end", 2.3f);
+                    if (!IsInvoking ("right_to_woman_end")) Invoke ("right_to_woman_end", 2.3f);
               break;
 
               default:

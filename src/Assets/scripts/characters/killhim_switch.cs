@@ -19,12 +19,12 @@ public class killhim_switch : MonoBehaviour {
               case "switch_to_bed":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_switch_to_bed");
-                    Invoke ("switch_to_bed_end", 1.1f);
+                    if (!IsInvoking ("switch_to_bed_end")) Invoke ("switch_to_bed_end", 1.1f);
               break;
               case "switch_to_tel":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_switch_to_tel");
-                    Invoke ("switch_to_tel_end", 2.9f);
+                    if (!IsInvoking ("switch_to_tel_end")) Invoke ("switch_to_tel_end", 2.9f);
               break;
               case "switch_to_switch":
               GetComponent<SpriteRenderer>().sprite = killhim_right_2;
@@ -32,12 +32,12 @@ public class killhim_switch : MonoBehaviour {
               case "switch_to_balcony":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_switch_to_balcony");
-                    Invoke ("switch_to_balcony_end", 3.5f);
+                    if (!IsInvoking ("switch_to_balcony_end")) Invoke ("switch_to_balcony_end", 3.5f);
               break;
               case "switch_to_entrance":
                     GetComponent<Animator>().enabled = true;
                     anim.Play ("killhim_switch_to_entrance");
-                    Invoke ("switch_to_entrance_end", 3.5f);
+                    if (!IsInvoking ("switch_to_entrance_end")) Invoke ("switch_to_entrance_end", 3.5f);
              break;
 
               default:

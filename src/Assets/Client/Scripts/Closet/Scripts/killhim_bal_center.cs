@@ -20,17 +20,17 @@ public class killhim_bal_center : MonoBehaviour {
 		case "center_to_room":
 			GetComponent<Animator>().enabled = true;
 			anim.Play("killhim_ahead_to_room");
-			Invoke("ahead_to_room_end", 1.2f);
+			if (!IsInvoking("ahead_to_room_end")) Invoke("ahead_to_room_end", 1.2f);
 			break;
 		case "center_to_left":
 			GetComponent<Animator>().enabled = true;
 			anim.Play("killhim_ahead_to_left");
-			Invoke("ahead_to_left_end", 0.7f);
+			if (!IsInvoking("ahead_to_left_end")) Invoke("ahead_to_left_end", 0.7f);
 			break;
 		case "center_to_right":
 			GetComponent<Animator>().enabled = true;
 			anim.Play("killhim_ahead_to_right");
-			Invoke("ahead_to_right_end", 0.7f);
+			if (!IsInvoking("ahead_to_right_end")) Invoke("ahead_to_right_end", 0.7f);
 			break;
 		default:
 			GetComponent<Renderer>().enabled = false;

@@ -20,14 +20,14 @@ public class killhim_bal_left : MonoBehaviour {
 		case "left_to_room":
 			GetComponent<Animator>().enabled = true;
 			anim.Play("killhim_left_to_room");
-			Invoke("left_to_room_end", 1.9f);
+			if (!IsInvoking("left_to_room_end")) Invoke("left_to_room_end", 1.9f);
 			break;
 		case "left_to_left":
 			break;
 		case "left_to_right":
 			GetComponent<Animator>().enabled = true;
 			anim.Play("killhim_left_to_right");
-			Invoke("left_to_right_end", 1.1f);
+			if (!IsInvoking("left_to_right_end")) Invoke("left_to_right_end", 1.1f);
 			break;
 		default:
 			GetComponent<Renderer>().enabled = false;

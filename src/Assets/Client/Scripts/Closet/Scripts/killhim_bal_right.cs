@@ -20,12 +20,12 @@ public class killhim_bal_right : MonoBehaviour {
 		case "right_to_room":
 			GetComponent<Animator>().enabled = true;
 			anim.Play("killhim_right_to_room");
-			Invoke("right_to_room_end", 1.9f);
+			if (!IsInvoking("right_to_room_end")) Invoke("right_to_room_end", 1.9f);
 			break;
 		case "right_to_left":
 			GetComponent<Animator>().enabled = true;
 			anim.Play("killhim_right_to_left");
-			Invoke("right_to_left_end", 1.1f);
+			if (!IsInvoking("right_to_left_end")) Invoke("right_to_left_end", 1.1f);
 			break;
 		case "right_to_right":
 			break;

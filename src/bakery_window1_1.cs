@@ -40,7 +40,7 @@ public class x1 : MonoBehaviour
                 if (GameObject.Find("Manager").GetComponent<Manager>().money < 50)
                     SendMessage("nomoney");
 
-                else if (GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 
+                else if ((GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 && GameObject.Find("Manager").GetComponent<Manager>().anpan == 0) 
                     || GameObject.Find("Manager").GetComponent<Manager>().anpan >= 99)
                     SendMessage("full");
 
@@ -62,7 +62,7 @@ public class x1 : MonoBehaviour
             case "sandwitch":
                 if (GameObject.Find("Manager").GetComponent<Manager>().money < 70)
                     SendMessage("nomoney");
-                else if (GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 
+                else if ((GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 && GameObject.Find("Manager").GetComponent<Manager>().sandwitch == 0) 
                     || GameObject.Find("Manager").GetComponent<Manager>().sandwitch >= 99)
                     SendMessage("full");
                 else 
@@ -84,7 +84,7 @@ public class x1 : MonoBehaviour
             case "hotdog":
                 if (GameObject.Find("Manager").GetComponent<Manager>().money < 60)
                     SendMessage("nomoney");
-                else if (GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 
+                else if ((GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 && GameObject.Find("Manager").GetComponent<Manager>().hotdog == 0) 
                     || GameObject.Find("Manager").GetComponent<Manager>().hotdog >= 99)
                     SendMessage("full");
                 else
@@ -106,7 +106,7 @@ public class x1 : MonoBehaviour
             case "crowassan":
                 if (GameObject.Find("Manager").GetComponent<Manager>().money < 60)
                     SendMessage("nomoney");
-                else if (GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 
+                else if ((GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 && GameObject.Find("Manager").GetComponent<Manager>().crowassan == 0) 
                     || GameObject.Find("Manager").GetComponent<Manager>().crowassan >= 99)
                     SendMessage("full");
                 else
@@ -128,7 +128,7 @@ public class x1 : MonoBehaviour
             case "chococorone":
                 if (GameObject.Find("Manager").GetComponent<Manager>().money < 70)
                     SendMessage("nomoney");
-                else if (GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 
+                else if ((GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 && GameObject.Find("Manager").GetComponent<Manager>().chococorone == 0) 
                     || GameObject.Find("Manager").GetComponent<Manager>().chococorone >= 99)
                     SendMessage("full");
                 else

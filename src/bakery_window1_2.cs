@@ -40,7 +40,7 @@ public class x2 : MonoBehaviour
                 if (GameObject.Find("Manager").GetComponent<Manager>().money < 100)
                     SendMessage("nomoney");
 
-                else if (GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 
+                else if ((GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 && GameObject.Find("Manager").GetComponent<Manager>().anpan == 0) 
                     || GameObject.Find("Manager").GetComponent<Manager>().anpan >= 98)
                     SendMessage("full");
 
@@ -64,7 +64,7 @@ public class x2 : MonoBehaviour
             case "sandwitch":
                 if (GameObject.Find("Manager").GetComponent<Manager>().money < 140)
                     SendMessage("nomoney");
-                else if (GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 
+                else if ((GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 && GameObject.Find("Manager").GetComponent<Manager>().sandwitch == 0) 
                     || GameObject.Find("Manager").GetComponent<Manager>().sandwitch >= 98)
                     SendMessage("full");
                 else
@@ -86,7 +86,7 @@ public class x2 : MonoBehaviour
             case "hotdog":
                 if (GameObject.Find("Manager").GetComponent<Manager>().money < 120)
                     SendMessage("nomoney");
-                else if (GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 
+                else if ((GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 && GameObject.Find("Manager").GetComponent<Manager>().hotdog == 0) 
                     || GameObject.Find("Manager").GetComponent<Manager>().hotdog >= 98)
                     SendMessage("full");
                 else
@@ -108,7 +108,7 @@ public class x2 : MonoBehaviour
             case "crowassan":
                 if (GameObject.Find("Manager").GetComponent<Manager>().money < 120)
                     SendMessage("nomoney");
-                else if (GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 
+                else if ((GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 && GameObject.Find("Manager").GetComponent<Manager>().crowassan == 0) 
                     || GameObject.Find("Manager").GetComponent<Manager>().crowassan >= 98)
                     SendMessage("full");
                 else
@@ -130,7 +130,7 @@ public class x2 : MonoBehaviour
             case "chococorone":
                 if (GameObject.Find("Manager").GetComponent<Manager>().money < 140)
                     SendMessage("nomoney");
-                else if (GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 
+                else if ((GameObject.Find("Manager").GetComponent<Manager>().item_int == 19 && GameObject.Find("Manager").GetComponent<Manager>().chococorone == 0) 
                     || GameObject.Find("Manager").GetComponent<Manager>().chococorone >= 98)
                     SendMessage("full");
                 else

@@ -26,7 +26,7 @@ public class x3 : MonoBehaviour {
 		case "anpan":
 			if (GameObject.Find ("Manager").GetComponent<Manager>().money < 150) {
 				SendMessage ("nomoney");
-			} else if ((GameObject.Find ("Manager").GetComponent<Manager>().item_int == 19) || (GameObject.Find ("Manager").GetComponent<Manager>().anpan >= 97)) {
+			} else if ((GameObject.Find ("Manager").GetComponent<Manager>().item_int == 19 && GameObject.Find ("Manager").GetComponent<Manager>().anpan == 0) || (GameObject.Find ("Manager").GetComponent<Manager>().anpan >= 97)) {
 				SendMessage ("full");
 			} else { 
 				if (GameObject.Find ("Manager").GetComponent<Manager>().anpan == 0) {
@@ -43,7 +43,7 @@ public class x3 : MonoBehaviour {
 		case "sandwitch":
 			if (GameObject.Find ("Manager").GetComponent<Manager>().money < 210) {
 				SendMessage ("nomoney");
-			} else if ((GameObject.Find ("Manager").GetComponent<Manager>().item_int == 19) || (GameObject.Find ("Manager").GetComponent<Manager>().sandwitch >= 97)) {
+			} else if ((GameObject.Find ("Manager").GetComponent<Manager>().item_int == 19 && GameObject.Find ("Manager").GetComponent<Manager>().sandwitch == 0) || (GameObject.Find ("Manager").GetComponent<Manager>().sandwitch >= 97)) {
 				SendMessage ("full");
 			} else { 
 				if (GameObject.Find ("Manager").GetComponent<Manager>().sandwitch == 0) {
@@ -60,7 +60,7 @@ public class x3 : MonoBehaviour {
 		case "hotdog":
 			if (GameObject.Find ("Manager").GetComponent<Manager>().money < 180) {
 				SendMessage ("nomoney");
-			} else if ((GameObject.Find ("Manager").GetComponent<Manager>().item_int == 19) || (GameObject.Find ("Manager").GetComponent<Manager>().hotdog >= 97)) {
+			} else if ((GameObject.Find ("Manager").GetComponent<Manager>().item_int == 19 && GameObject.Find ("Manager").GetComponent<Manager>().hotdog == 0) || (GameObject.Find ("Manager").GetComponent<Manager>().hotdog >= 97)) {
 				SendMessage ("full");
 			} else { 
 				if (GameObject.Find ("Manager").GetComponent<Manager>().hotdog == 0) {
@@ -77,7 +77,7 @@ public class x3 : MonoBehaviour {
 		case "crowassan":
 			if (GameObject.Find ("Manager").GetComponent<Manager>().money < 180) {
 				SendMessage ("nomoney");
-			} else if ((GameObject.Find ("Manager").GetComponent<Manager>().item_int == 19) || (GameObject.Find ("Manager").GetComponent<Manager>().crowassan >= 97)) {
+			} else if ((GameObject.Find ("Manager").GetComponent<Manager>().item_int == 19 && GameObject.Find ("Manager").GetComponent<Manager>().crowassan == 0) || (GameObject.Find ("Manager").GetComponent<Manager>().crowassan >= 97)) {
 				SendMessage ("full");
 			} else { 
 				if (GameObject.Find ("Manager").GetComponent<Manager>().crowassan == 0) {
@@ -94,7 +94,7 @@ public class x3 : MonoBehaviour {
 		case "chococorone":
 			if (GameObject.Find ("Manager").GetComponent<Manager>().money < 210) {
 				SendMessage ("nomoney");
-			} else if ((GameObject.Find ("Manager").GetComponent<Manager>().item_int == 19) || (GameObject.Find ("Manager").GetComponent<Manager>().chococorone >= 97)) {
+			} else if ((GameObject.Find ("Manager").GetComponent<Manager>().item_int == 19 && GameObject.Find ("Manager").GetComponent<Manager>().chococorone == 0) || (GameObject.Find ("Manager").GetComponent<Manager>().chococorone >= 97)) {
 				SendMessage ("full");
 			} else { 
 				if (GameObject.Find ("Manager").GetComponent<Manager>().chococorone == 0) {

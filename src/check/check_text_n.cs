@@ -234,7 +234,7 @@ public class check_text_n : MonoBehaviour
 				break;						//2を抜ける
 			}
 		}
-		else if(GameObject.Find("Manager").GetComponent<Manager>().item == "rose")		//もしアイテムがrose変数なら
+		else		//そうでないなら
 		{
 			switch(turn)							//で、ターンが
 			{

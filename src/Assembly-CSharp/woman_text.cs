@@ -363,7 +363,7 @@ public bool watasu;
 	void OnMouseDown(){
 		switch (type) {
 		case "next":
-			Invoke ("next", 0.15f);
+			if (!IsInvoking ("next")) Invoke ("next", 0.15f);
 			break;
 		case "close":
 			Invoke ("close", 0.15f);

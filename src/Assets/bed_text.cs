@@ -143,7 +143,7 @@ public class bed_text : MonoBehaviour {
 	void OnMouseDown(){
 		switch(type){
 		case"next":
-			Invoke ("next", 0.15f);
+			if (!IsInvoking ("next")) Invoke ("next", 0.15f);
 			break;
 		case"close":
 			if(GameObject.Find("Manager").GetComponent<Manager>().time=="night" && GameObject.Find("Manager").GetComponent<Manager>().story==1){

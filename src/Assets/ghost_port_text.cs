@@ -163,7 +163,7 @@ public class ghost_port_text : MonoBehaviour
 		switch (type)
 		{
 		case "next" :
-			Invoke ("next", 0.15f);
+			if (!IsInvoking ("next")) Invoke ("next", 0.15f);
 			break;
 		case "close" :
 			Invoke ("close", 0.15f); 

@@ -407,7 +407,7 @@ public class homeless_text : MonoBehaviour {
 	private void OnMouseDown(){
 		switch (this.type) {
 		case "next":
-			this.Invoke("next",0.15f);
+			if (!this.IsInvoking("next")) this.Invoke("next",0.15f);
 			break;
 		case "close":
 			this.Invoke("close",0.15f);

@@ -173,7 +173,7 @@ public class event3_ghost_text : MonoBehaviour {
 	void OnMouseDown(){
 		switch (type) {
 		case "next":
-			Invoke ("next", 0.15f);
+			if (!IsInvoking ("next")) Invoke ("next", 0.15f);
 			break;
 		case "close1":
 			turn = turn + 1;

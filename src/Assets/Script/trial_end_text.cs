@@ -130,7 +130,7 @@ public class trial_end_text : MonoBehaviour {
 	void OnMouseDown(){
 		switch (type) {
 		case "next":
-			Invoke ("next", 0.15f);
+			if (!IsInvoking ("next")) Invoke ("next", 0.15f);
 			break;
 		case "close":
 			Invoke ("close", 0.15f);

@@ -402,7 +402,7 @@ public class tutorial_text : MonoBehaviour {
 
 		case "next":
 
-			Invoke ("next", 0.15f);
+			if (!IsInvoking ("next")) Invoke ("next", 0.15f);
 
 			break;
 

@@ -767,7 +767,7 @@ public class girl_text : MonoBehaviour
 	{
 		switch (type) {
 		case "next":
-			Invoke ("next", 0.15f);
+			if (!IsInvoking ("next")) Invoke ("next", 0.15f);
 			break;
 		case "close":
 			Invoke ("close", 0.15f);

@@ -356,7 +356,7 @@ public class boy_text : MonoBehaviour {
 		switch (type) {
 
 		case "next":
-			Invoke ("next", 0.15f);
+			if (!IsInvoking ("next")) Invoke ("next", 0.15f);
 			break;
 
 		case "close":

@@ -181,7 +181,7 @@ public class ghost_town_text : MonoBehaviour {
 		switch (type) {
 
 		case "next":
-			Invoke ("next", 0.15f);
+			if (!IsInvoking ("next")) Invoke ("next", 0.15f);
 			break;
 
 		case "close":

@@ -850,7 +850,7 @@ public class bakery_guest_text : MonoBehaviour
             {
                 case "next":
                     {
-                        Invoke("next", 0.15f);
+                        if (!IsInvoking("next")) Invoke("next", 0.15f);
                         break;
                     }
                 case "close":

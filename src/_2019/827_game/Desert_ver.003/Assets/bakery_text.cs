@@ -299,7 +299,7 @@ public class bakery_text : MonoBehaviour {
 			break;
 
 		case "next":
-			Invoke("next",0.15f);
+			if (!IsInvoking("next")) Invoke("next",0.15f);
 			break;
 
 		case "close":

@@ -156,9 +156,11 @@ public class BagTests : World
 		Assert.False(Obj("item_window").GetComponent<SpriteRenderer>().enabled);
 		Host.Wait(1.5f);
 		Assert.Equal(("bed", true, true), (M.killhim, M.clickable, M.menu));
-		// the last one empties the slot
+		// the last one empties the slot; this meal shows too, with the first one's end long past
 		OpenItem(item1);
 		Host.Click(Obj("eat"));
+		Host.Frame();
+		Assert.True(killhim.GetComponent<Renderer>().enabled);
 		Host.Wait(1.5f);
 		Assert.Equal(("rose_red", 1, 0), (M.item1, M.item_int, M.anpan));
 	}

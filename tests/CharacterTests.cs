@@ -14,8 +14,10 @@ public class CharacterTests : World
 		give = O("わたす", Box, typeof(give));
 	}
 
+	// the give button of the open bag (the bag has taken input away)
 	void Give()
 	{
+		M.clickable = false;
 		Wire(give.GetComponent<give>());
 		give.SendMessage("open");
 		Assert.True(Host.Click(give));
@@ -75,8 +77,28 @@ public class CharacterTests : World
 		Assert.True(Tap(guard));
 		Host.Wait(1f);
 		Assert.Equal("ようこそ！\nハーバーサイド\nへ！", TextOf(text));
+		// a double click shows the next line, not the one after
+		Host.Click(text.gameObject);
+		Host.Frame();
+		Host.Click(text.gameObject);
+		Host.Wait(2f);
+		Assert.Equal("おだやかな人々が\nつどうそぼくな\nみなと町です！", TextOf(text));
 		Through(text, () => M.clickable);
 		Assert.Equal("check", M.killhim);
+	}
+
+	[Fact]
+	public void AtNightAFlowerForTheGuardIsRefusedAndTheTalkEnds()
+	{
+		// the reply's lines are empty: shown at once (speed 0)
+		M.killhim = "check"; M.time = "night"; M.speed = 0; M.item = "rose_red"; M.rose_red = 1; M.item2 = "rose_red"; M.item_int = 2;
+		check_text_n text = Dialogue<check_text_n>("check_text");
+		text.se.GetComponent<text_se>().speed_0 = text.se.AddComponent<AudioSource>();
+		Wire(text);
+		Go();
+		Give();
+		Through(text, () => M.clickable);
+		Assert.Equal(("check", true, 1), (M.killhim, M.clickable, M.rose_red));
 	}
 
 	// the guard's booth at night, the question's yes/no button under window2; a knock under this roll
@@ -159,6 +181,18 @@ public class CharacterTests : World
 		Assert.Null(GameObject.Find("MENU"));
 		Host.Wait(5f);
 		Assert.Equal("event_badend", Level);
+	}
+
+	[Fact]
+	public void TheTaxiDriverFondOfYouTakesTheChococorone()
+	{
+		M.killhim = "taxi"; M.taxi_likable = 50; M.item = "chococorone"; M.chococorone = 2; M.item2 = "chococorone"; M.item_int = 2;
+		taxi_text text = Dialogue<taxi_text>("taxi_text");
+		Wire(text);
+		Go();
+		Give();
+		Through(text, () => M.clickable);
+		Assert.Equal((1, 61), (M.chococorone, M.taxi_likable));
 	}
 
 	[Fact]

@@ -97,6 +97,8 @@ public class PartTimeTests : World
 		Assert.False(hall.activeSelf);
 		Host.Wait(2.1f);
 		Assert.True(M.clickable);
+		Host.Wait(1.5f);
+		Assert.Equal(("2", "58"), (TextOf(pt.time.GetComponent<part_time_time>().minute), TextOf(pt.time.GetComponent<part_time_time>().second)));
 
 		// the guest at 1a wants an omelet (order_Random's roll); take the order
 		pt.table1a_menu = "omelet";

@@ -216,6 +216,37 @@ public class ShopTests : World
 		Assert.Equal(("rose_red", "rose_bouquet_white", 2), (M.item1, M.item2, M.item_int));
 	}
 
+	[Fact]
+	public void MoreOfAFlowerAlreadyInAFullBagIsSold()
+	{
+		M.money = 1000; M.rose_red = 1; M.item1 = "rose_red"; M.item_int = 19;
+		FlowerShop();
+		Buy("x1");
+		Assert.Equal((2, 700, 19), (M.rose_red, M.money, M.item_int));
+	}
+
+	[Fact]
+	public void TheThreeColourAnemoneBouquetTakesNoColourBelowNone()
+	{
+		M.money = 1000; M.anemone_blue = 2; M.anemone_red = 3; M.anemone_purple = 4; M.flowermenu4 = 2;
+		M.item1 = "anemone_blue"; M.item2 = "anemone_red"; M.item3 = "anemone_purple"; M.item_int = 3;
+		FlowerShop();
+		line1.GetComponent<flowershop_menu>().line = 4;
+		Assert.True(Tap(shop));
+		Host.Wait(1.5f);
+		Host.Click(girl.gameObject);
+		Assert.True(Host.Click(line1));
+		Assert.True(Host.Click(GameObject.Find("x1")));
+		Host.Wait(1.5f);
+		Assert.Equal("花束に\nしますか？", TextOf(girl));
+		Host.Click(girl.gameObject);
+		// the tenth flower's roll falls on blue, which has none left
+		Seed(0, 3, 0);
+		Assert.True(Host.Click(yes));
+		Assert.Equal((0, 0, 0, 1), (M.anemone_blue, M.anemone_red, M.anemone_purple, M.anemone_bouquet_blueredpurple));
+		Assert.Equal(("anemone_bouquet_blueredpurple", 1), (M.item1, M.item_int));
+	}
+
 	[Theory]
 	[InlineData(1000, 0, "x5", "おかねがたりない")]
 	[InlineData(9000, 95, "x5", "これ以上もてない")]

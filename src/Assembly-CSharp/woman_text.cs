@@ -98,8 +98,6 @@ public bool watasu;
 	}
 
 	void next(){
-		const bool MIYOU = true;
-
 		length = 0;
 		display = string.Empty;
 		gameObject.GetComponent<Text> ().text = string.Empty;
@@ -109,7 +107,7 @@ public bool watasu;
 		// 処理パターンの割り振り
 		if (!watasu) {
 			Invoke ("Text", 0.15f);
-		} else if (watasu == MIYOU) {
+		} else if (watasu) {
 			Invoke ("Watasu", 0.15f);
 		}
 		

@@ -94,18 +94,16 @@ public class ghost_port_text : MonoBehaviour
 
 	void next () 
 	{
-		bool a = watasu;
-		bool b = true;
 		length = 0; 
 		display = string.Empty;
 		gameObject.GetComponent<Text> ().text = string.Empty;
 		GetComponent<BoxCollider2D>().enabled = false;
 		linebreak.SendMessage ("off");
-		if (a!=true)
+		if (!watasu)
 		{
 			Invoke ("Text", 0.15f);	
 		}
-		else if(a==b)
+		else if(watasu)
 		{
 			Invoke("Watasu",0.15f);
 		}

@@ -110,9 +110,7 @@ public class ghost_station_text : MonoBehaviour {
 
     void Text()
     {
-        int a = turn;
-        
-        switch (a)
+        switch (turn)
         {
            case 1:
                 text = "なにか\nわすれてないか？";

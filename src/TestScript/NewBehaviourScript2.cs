@@ -96,21 +96,17 @@ public class homeless_text : MonoBehaviour {
 		this.se.SendMessage ("Play");
 	}
 	private void next(){
-		bool a = this.watasu ;
-		bool b = true ;
 		this.length = 0 ;
 		this.display = "" ;
 		this.gameObject.GetComponent<Text> ().text = "" ;
 		this.GetComponent<BoxCollider2D> ().enabled = false ;
 		this.linebreak.SendMessage("off");
-		switch (a) {
+		switch (this.watasu) {
 		case false:
 			this.Invoke("Text",0.15f);
 			break;
 		case true:
-			if(a == b){
 			this.Invoke("Watasu",0.15f);
-			}
 			break;
 		}
 		this.turn++;

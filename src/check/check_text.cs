@@ -103,7 +103,6 @@ public class check_text : MonoBehaviour
 	
 	private void next()								//クリックしていくメソッド
 	{
-		bool b = true;
 		length = 0;			//テキスト最初に戻す
 		display = "";			//ディスプレイ初期化
 		gameObject.GetComponent<UnityEngine.UI.Text>().text = "";		//テキストをブランクに
@@ -111,13 +110,11 @@ public class check_text : MonoBehaviour
 		linebreak.SendMessage("off");					//矢印を消す
 		
 		
-		bool a = watasu;						//わたす変数をaにストック
-		
-		if(!a)								//もしわたす変数がfalseなら
+		if(!watasu)							//もしわたす変数がfalseなら
 		{
 			Invoke("Text", 0.15f);					//Textメソッドを0.15秒遅らせて実行
 		}
-		else if(a == b)							//もしストックした変数がtrueなら
+		else if(watasu)							//もしわたす変数がtrueなら
 		{
 			Invoke("Watasu", 0.15f);				//わたすメソッドを0.15秒遅らせて実行
 		}

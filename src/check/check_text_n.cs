@@ -121,7 +121,6 @@ public class check_text_n : MonoBehaviour
 	}
 	
 	private void next(){								//クリックしていくメソッド
-		bool b = true;
 		
 		length = 0;			//テキスト最初に戻す
 		display = "";			//ディスプレイ初期化
@@ -129,13 +128,11 @@ public class check_text_n : MonoBehaviour
 		GetComponent<BoxCollider2D>().enabled = false;			//次に進むための変数をオフに
 		linebreak.SendMessage("off");					//矢印を消す
 		
-		bool a = watasu;						//わたす変数をaにストック
-		
-		if(!a)								//もしわたす変数がfalseなら
+		if(!watasu)							//もしわたす変数がfalseなら
 		{
 			Invoke("Text", 0.15f);					//Textメソッドを0.15秒遅らせて実行
 		}
-		else if(a == b)							//もしストックした変数がtrueなら
+		else if(watasu)							//もしわたす変数がtrueなら
 		{
 			Invoke("Watasu", 0.15f);				//わたすメソッドを0.15秒遅らせて実行
 		}

@@ -128,7 +128,6 @@ public class taxi_text : MonoBehaviour {
 	}
 	
 	void next(){
-		bool success = true;
 		//変数を戻す
 		length = 0;
 		display = string.Empty;
@@ -139,7 +138,7 @@ public class taxi_text : MonoBehaviour {
 		if(watasu == false){
 			Invoke("Text",0.15f);
 		}
-		else if(watasu == success){
+		else if(watasu){
 			Invoke("Watasu",0.15f);
 		}
 		turn += 1;

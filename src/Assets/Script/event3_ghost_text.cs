@@ -84,7 +84,6 @@ public class event3_ghost_text : MonoBehaviour {
 	}
 
 	void next(){
-		bool next = true;
 		length = 0;
 		display = "";
 		gameObject.GetComponent<Text> ().text = "";
@@ -92,7 +91,7 @@ public class event3_ghost_text : MonoBehaviour {
 		linebreak.SendMessage ("off");
 		if (watasu == false) {
 			Invoke ("Text", 0.15f);
-		} else if (watasu == next) {
+		} else if (watasu) {
 			Invoke ("Watasu", 0.15f);
 		}
 		turn = turn + 1;

@@ -147,8 +147,6 @@ public class tutorial_text : MonoBehaviour {
 
 	void next(){
 
-		bool flag = true;
-
 		length = 0;
 		
 		display = string.Empty;
@@ -163,7 +161,7 @@ public class tutorial_text : MonoBehaviour {
 			Invoke ("Text", 0.15f);						
 		} 
 
-		else if(watasu == flag){		
+		else if(watasu){		
 			Invoke ("Watasu", 0.15f);
 		}
 

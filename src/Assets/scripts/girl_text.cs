@@ -100,7 +100,6 @@ public class girl_text : MonoBehaviour
 
 	void next ()
 	{
-		bool blank = true;
 		length = 0;
 		display = string.Empty;
 		gameObject.GetComponent<Text> ().text = string.Empty;
@@ -111,8 +110,7 @@ public class girl_text : MonoBehaviour
 			Invoke ("Text", 0.15f);
 			break;
 		case true:
-			if (watasu == blank)
-				Invoke ("Watasu", 0.15f);
+			Invoke ("Watasu", 0.15f);
 			break;
 		}
 		turn++;

@@ -112,18 +112,16 @@ public class bakery_guest_text : MonoBehaviour
 
     void next()
     {
-        bool a = watasu;
-        bool b = true;
         length = 0;
         display = "";
         gameObject.GetComponent<Text>().text = "";
         GetComponent<BoxCollider2D>().enabled = false;
         linebreak.SendMessage("off");
-        if (a == false)
+        if (watasu == false)
         {
             Invoke("Text", 0.15f);
         }
-        else if (a == b)
+        else if (watasu)
         {
             Invoke("Watasu", 0.15f);
         }

@@ -108,19 +108,16 @@ public class ghost_town_text : MonoBehaviour {
     }
 
     void next () {
-        const bool WATASANAI = false;
-        const bool WATASU = true;
-
         length = 0;
         display = "";
         this.gameObject.GetComponent<Text>().text = "";
         this.GetComponent<BoxCollider2D>().enabled = false;
         linebreak.SendMessage ("off");
         switch (watasu) {
-        case WATASANAI:
+        case false:
             Invoke ("Text", 0.15f);
             break;
-        case WATASU:
+        case true:
             Invoke ("Watasu", 0.15f);
             break;
 

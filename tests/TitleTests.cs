@@ -1,3 +1,5 @@
+using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -131,5 +133,15 @@ public class TitleTests : World
 		Host.Frame();
 		Assert.Equal(5, GameObject.Find("Manager").GetComponent<Manager>().money);
 		Assert.Same(M, Object.FindObjectOfType(typeof(Manager)));
+	}
+
+	// The engine binds a script to an object by its file: each behaviour's class must stand in a file of its name.
+	[Fact]
+	public void EveryScriptStandsInAFileOfItsClassName()
+	{
+		string dir = System.AppContext.BaseDirectory;
+		while (!Directory.Exists(Path.Combine(dir, "src"))) dir = Path.GetDirectoryName(dir);
+		var files = Directory.GetFiles(Path.Combine(dir, "src"), "*.cs", SearchOption.AllDirectories).Select(Path.GetFileNameWithoutExtension).ToHashSet();
+		Assert.Empty(typeof(Manager).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(MonoBehaviour)) && !files.Contains(t.Name.Split('`')[0])).Select(t => t.Name));
 	}
 }
